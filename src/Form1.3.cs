@@ -3,11 +3,9 @@ using System.Net.Sockets;
 using System.Net.NetworkInformation;
 using System.Windows.Forms;
 using MySql.Data.MySqlClient;
-using WindowsFormsApplication5;
 using System.Data.SqlClient;
 using System.Data.SqlTypes;
 using System.Timers;
-using PS03Temp;
 using MySqlX.XDevAPI;
 using Microsoft.VisualBasic;
 

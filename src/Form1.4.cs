@@ -1,9 +1,7 @@
 using System.Drawing;
 using System.Net.Sockets;
 using System.Windows.Forms;
-using SecureChannel;
 using System.Xml.Serialization;
-using System.Data.SqlServerCe;
 
 namespace QuaroBex
 {

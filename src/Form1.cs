@@ -35,9 +35,9 @@ namespace QuaroBex
     private Task task2;
     private Task task3;
     /// <summary>
-    /// One row per panel, 12 columns per row.
+    /// One row per panel, 72 columns per row (the 72-loop sync fills them all).
     /// </summary>
-    public int[,] temp_array2 = new int[MAX_NUM_SYSTEMS, 12];
+    public int[,] temp_array2 = new int[MAX_NUM_SYSTEMS, 72];
     System.Threading.CancellationTokenSource cts = new System.Threading.CancellationTokenSource();
     private System.ComponentModel.IContainer components;
     public Label label52;
@@ -156,7 +156,6 @@ namespace QuaroBex
     public Label label57;
     public Label label59;
     public Label label58;
-    private static Timer myTimer=null;
 
     public Form1()
     {
