@@ -123,21 +123,28 @@ namespace QuaroBex.Tests
         [Fact]
         public void Closing_the_window_ends_the_process()
         {
+            // The program runs on a display of its own, so the close reaches its window alone.
+            string display = ":" + (100 + Process.GetCurrentProcess().Id % 400);
+            var xvfb = Process.Start(new ProcessStartInfo("Xvfb", display + " -screen 0 1920x1080x24") { UseShellExecute = false });
             using (var app = new TestApp(Panels))
             {
                 string exe = typeof(Form1).Assembly.Location;
-                var p = Process.Start(new ProcessStartInfo("mono", "\"" + exe + "\"") { UseShellExecute = false, WorkingDirectory = app.Folder });
+                var start = new ProcessStartInfo("mono", "\"" + exe + "\"") { UseShellExecute = false, WorkingDirectory = app.Folder };
+                start.EnvironmentVariables["DISPLAY"] = display;
+                var p = Process.Start(start);
                 try
                 {
                     Assert.False(p.WaitForExit(6000));
-                    string script = Path.Combine(Path.GetDirectoryName(exe), "close_window.py");
-                    Process.Start(new ProcessStartInfo("/usr/bin/python3", "\"" + script + "\" iTRACE") { UseShellExecute = false }).WaitForExit(15000);
+                    var close = new ProcessStartInfo("/usr/bin/python3", "\"" + Path.Combine(Path.GetDirectoryName(exe), "close_window.py") + "\" iTRACE") { UseShellExecute = false };
+                    close.EnvironmentVariables["DISPLAY"] = display;
+                    Process.Start(close).WaitForExit(15000);
                     Assert.True(p.WaitForExit(10000));
                     Assert.Equal(0, p.ExitCode);
                 }
                 finally
                 {
                     if (!p.HasExited) p.Kill();
+                    xvfb.Kill();
                 }
             }
         }
