@@ -254,9 +254,9 @@ namespace QuaroBex
                             send_uint16_data = Convert.ToUInt16(Global_Variables.GFI_Setpoint[selected_panel_index, 0]);
                             Driver.My_ModbusTcpWriteSingleHoldingRegister(IP, (ushort)(Device_Addreses.Canless_A_GFI_Sp), send_uint16_data);
 
-                            send_uint16_data = Convert.ToUInt16(Global_Variables.Lo_Load_Setpoint[selected_panel_index, 1]);
+                            send_uint16_data = Convert.ToUInt16(Global_Variables.Lo_Load_Setpoint[selected_panel_index, 0]);
                             Driver.My_ModbusTcpWriteSingleHoldingRegister(IP, (ushort)(Device_Addreses.Canless_A_Lo_Load_Sp), send_uint16_data);
-                            send_uint16_data = Convert.ToUInt16(Global_Variables.Hi_Load_Setpoint[selected_panel_index, 1]);
+                            send_uint16_data = Convert.ToUInt16(Global_Variables.Hi_Load_Setpoint[selected_panel_index, 0]);
                             Driver.My_ModbusTcpWriteSingleHoldingRegister(IP, (ushort)(Device_Addreses.Canless_A_Hi_Load_Sp), send_uint16_data);
 
                             // Encodes the two flags into one register: 0 = neither, 1 = trip only,
