@@ -1,4 +1,5 @@
 using System;
+using System.Net;
 using System.Net.Sockets;
 
 namespace MySample
@@ -10,7 +11,7 @@ namespace MySample
     public class Modbus_Client : IDisposable
     {
         const int TIMEOUT_MS = 1000;
-        TcpClient client = new TcpClient();
+        Socket socket;
         NetworkStream stream;
         byte unit_id;
         ushort transaction_id;
@@ -18,16 +19,26 @@ namespace MySample
         public Modbus_Client(string ip, int port, int unit)
         {
             unit_id = (byte)unit;
-            IAsyncResult connecting = client.BeginConnect(ip, port, null, null);
-            if (!connecting.AsyncWaitHandle.WaitOne(TIMEOUT_MS))
+            IPAddress address = Dns.GetHostAddresses(ip)[0];
+            socket = new Socket(address.AddressFamily, SocketType.Stream, ProtocolType.Tcp);
+            // A non-blocking connect waited on with Poll, so an absent panel costs at most the timeout.
+            socket.Blocking = false;
+            try
             {
-                client.Close();
-                throw new TimeoutException("No answer from " + ip);
+                socket.Connect(address, port);
             }
-            client.EndConnect(connecting);
-            client.ReceiveTimeout = TIMEOUT_MS;
-            client.SendTimeout = TIMEOUT_MS;
-            stream = client.GetStream();
+            catch (SocketException e) when (e.SocketErrorCode == SocketError.WouldBlock || e.SocketErrorCode == SocketError.InProgress)
+            {
+            }
+            if (!socket.Poll(TIMEOUT_MS * 1000, SelectMode.SelectWrite) || (int)socket.GetSocketOption(SocketOptionLevel.Socket, SocketOptionName.Error) != 0)
+            {
+                socket.Close();
+                throw new Exception("No connection to " + ip);
+            }
+            socket.Blocking = true;
+            socket.ReceiveTimeout = TIMEOUT_MS;
+            socket.SendTimeout = TIMEOUT_MS;
+            stream = new NetworkStream(socket, true);
         }
 
         // Sends one request (function code + data) and returns the reply's data after the function code.
@@ -126,7 +137,7 @@ namespace MySample
 
         public void Dispose()
         {
-            client.Close();
+            socket.Close();
         }
     }
 

@@ -9,7 +9,8 @@ It listens on <address>:502 (or the port given) and answers any unit id. It hold
 (coils, discrete inputs, holding and input registers), 2,000 entries each, zero-based.
 Every write a client makes is printed, one line per entry: "co|hr <address> <value>".
 Live values are loaded from the values file, lines "ir|di|hr|co <address> <value>" (a negative
-register value is stored as its 16-bit two's complement); the file is reloaded when it changes.
+register value is stored as its 16-bit two's complement; other lines are ignored); the file is
+reloaded when its content changes, and "loaded <file>" is printed after each load.
 """
 import asyncio
 import logging
@@ -36,28 +37,29 @@ def block():
     return ModbusSequentialDataBlock(0, [0] * SIZE)
 
 
-def load(context, path):
-    with open(path) as f:
-        for line in f:
-            words = line.split()
-            if len(words) != 3 or words[0] not in ("ir", "di", "hr", "co"):
-                continue
-            value = int(words[2])
-            if words[0] in ("ir", "hr"):
-                value &= 0xFFFF
-            else:
-                value = bool(value)
-            ModbusSlaveContext.setValues(context, {"ir": 4, "di": 2, "hr": 3, "co": 1}[words[0]], int(words[1]), [value])
+def load(context, text):
+    for line in text.splitlines():
+        words = line.split()
+        if len(words) != 3 or words[0] not in ("ir", "di", "hr", "co"):
+            continue
+        value = int(words[2])
+        if words[0] in ("ir", "hr"):
+            value &= 0xFFFF
+        else:
+            value = bool(value)
+        ModbusSlaveContext.setValues(context, {"ir": 4, "di": 2, "hr": 3, "co": 1}[words[0]], int(words[1]), [value])
 
 
 async def watch(context, path):
     seen = None
     while True:
         try:
-            stamp = os.stat(path).st_mtime_ns
-            if stamp != seen:
-                seen = stamp
-                load(context, path)
+            with open(path) as f:
+                text = f.read()
+            if text != seen:
+                seen = text
+                load(context, text)
+                print("loaded", path, flush=True)
         except OSError:
             pass
         await asyncio.sleep(0.1)

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
+using System.Linq;
 using System.Net.Sockets;
 using System.Threading;
 
@@ -14,7 +15,7 @@ namespace QuaroBex.Tests
     ///       panel.Set("ir 0 215", "di 576 1");            // live values: "ir|di|hr|co address value"
     ///       ... run the program ...
     ///       int v = panel.Holds("hr", 1009);              // what the panel holds (set or written)
-    ///       panel.Writes                                  // every write it printed, "hr 0 25", in order
+    ///       panel.Writes                                  // every write it printed, "hr 0 25", in order (call Quiet() first)
     ///       panel.Stop();                                 // stops it (Start() starts it again); Dispose stops it too
     ///   }
     /// </summary>
@@ -25,7 +26,7 @@ namespace QuaroBex.Tests
         readonly string values_file = Path.Combine(Path.GetTempPath(), "panel_" + Guid.NewGuid().ToString("N") + ".txt");
         readonly Dictionary<string, string> values = new Dictionary<string, string>();
         Process process;
-        DateTime last_output = DateTime.Now;
+        int loads, syncs;
 
         public PanelStub(string address)
         {
@@ -51,8 +52,8 @@ namespace QuaroBex.Tests
                 if (e.Data == null) return;
                 lock (Writes)
                 {
-                    if (!e.Data.StartsWith("panel on")) Writes.Add(e.Data);
-                    last_output = DateTime.Now;
+                    if (e.Data.StartsWith("loaded")) loads++;
+                    else if (!e.Data.StartsWith("panel on")) Writes.Add(e.Data);
                 }
             };
             process.ErrorDataReceived += (s, e) => { };
@@ -77,8 +78,16 @@ namespace QuaroBex.Tests
                 string[] w = line.Split(' ');
                 values[w[0] + " " + w[1]] = line;
             }
-            File.WriteAllLines(values_file, values.Values);
-            Thread.Sleep(300);
+            int before;
+            lock (Writes) before = loads;
+            // The count line makes each file differ from the last, so the panel always reloads it.
+            File.WriteAllLines(values_file, values.Values.Concat(new[] { "# " + ++syncs }));
+            for (int i = 0; i < 100; i++)
+            {
+                lock (Writes) if (loads > before) return;
+                Thread.Sleep(50);
+            }
+            throw new Exception("panel stub on " + Address + " did not load its values");
         }
 
         /// <summary>The value the panel holds at table ("hr", "co", ...) and address: its last write, else the value set, else 0.</summary>
@@ -93,15 +102,10 @@ namespace QuaroBex.Tests
             return int.Parse(found.Split(' ')[2]);
         }
 
-        /// <summary>Waits until the panel has printed nothing for 200 ms.</summary>
+        /// <summary>Waits until every write the panel has answered so far is in Writes (its output is in order).</summary>
         public void Quiet()
         {
-            while (true)
-            {
-                lock (Writes)
-                    if ((DateTime.Now - last_output).TotalMilliseconds > 200) return;
-                Thread.Sleep(50);
-            }
+            if (process != null) Set();
         }
 
         public void Stop()
