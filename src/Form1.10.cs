@@ -21,7 +21,7 @@ namespace QuaroBex
         public static float[] Current_Disp = new float[6];
         public static int[] Demand_Disp = new int[6];
         public static int timer_ticks = 0;
-        public static int comm_fail_counter = 0;
+        public static int[] comm_fail_counter = new int[MAX_NUM_SYSTEMS];
         /// <summary>
         /// A Windows Forms timer raises Tick on the UI thread, so its handler can touch controls
         /// directly.

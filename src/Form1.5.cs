@@ -728,6 +728,8 @@ namespace QuaroBex
             Update_alarms2();
 
             check_alarms();
+            // Repaints the panel list in the connection and alarm colours.
+            SafeInvoke(listBox1, () => listBox1.Invalidate());
             Check_Alarm_per_page_for_selected_system();
             audible_alarm();
             check_if_circuit_is_disabled();

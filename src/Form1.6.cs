@@ -391,7 +391,7 @@ namespace QuaroBex
                         //=====================================================
                         for (int j = 0; j < 72; j++)
                         {
-                            if (Global_Variables.Is_panel_in_manual_to_send[chosen_sys_index, 0])
+                            if (Global_Variables.Is_panel_in_manual_to_send[selected_panel_index, 0])
                             {
                                 // Inverted mapping here too: manual sends 0 and automatic sends 1.
                                 my_array2[j] = 0;
@@ -432,7 +432,7 @@ namespace QuaroBex
 
                         for (int j = 0; j < 72; j++)
                         {
-                            temp_array2[chosen_sys_index, j] = Global_Variables.Hi_Load_Setpoint[selected_panel_index, 0];
+                            temp_array2[chosen_sys_index, j] = Global_Variables.Lo_Load_Setpoint[selected_panel_index, 0];
                         }
                         MySample.Driver.My_ModbusTcpWriteHoldingRegisters(ip, 1589, temp_array2, (ushort)chosen_sys_index);
 
@@ -464,7 +464,7 @@ namespace QuaroBex
                         // 3 read Is_panel_in_manual_to_send.
                         if (Global_Variables.Is_panel_in_manual[selected_panel_index, 0])
                         {
-                            temp_var = Convert.ToUInt16(Global_Variables.Default_Demand[chosen_sys_index, 0]);
+                            temp_var = Convert.ToUInt16(Global_Variables.Default_Demand[selected_panel_index, 0]);
                         }
                         else
                         {
@@ -474,9 +474,7 @@ namespace QuaroBex
 
                         if (Global_Variables.Is_panel_in_manual[selected_panel_index, 0])
                         {
-                            // This reads column 1 of Default_Demand, so that array needs at least
-                            // two columns per panel. The other type 1 reads use column 0.
-                            temp_var = Convert.ToUInt16(Global_Variables.Default_Demand[chosen_sys_index, 1]);
+                            temp_var = Convert.ToUInt16(Global_Variables.Default_Demand[selected_panel_index, 0]);
                         }
                         else
                         {
@@ -487,10 +485,10 @@ namespace QuaroBex
                         temp_var = Convert.ToUInt16(Global_Variables.Hi_Temp_Setpoint[selected_panel_index, 0]);
                         MySample.Driver.My_ModbusTcpWriteSingleHoldingRegister(ip, 9, temp_var);
 
-                        temp_var = Convert.ToUInt16(Global_Variables.Hi_Temp_Setpoint[chosen_sys_index, 0]);
+                        temp_var = Convert.ToUInt16(Global_Variables.Hi_Temp_Setpoint[selected_panel_index, 0]);
                         MySample.Driver.My_ModbusTcpWriteSingleHoldingRegister(ip, 10, temp_var);
 
-                        temp_var = Convert.ToUInt16(Global_Variables.Proportional[chosen_sys_index, 0]);
+                        temp_var = Convert.ToUInt16(Global_Variables.Proportional[selected_panel_index, 0]);
                         MySample.Driver.My_ModbusTcpWriteSingleHoldingRegister(ip, 13, temp_var);
 
                         temp_var = Convert.ToUInt16(Global_Variables.Proportional[selected_panel_index, 0]);

@@ -35,18 +35,18 @@ namespace QuaroBex
                 {
                     if (form2.Read_TCP(IP, Port, Slave_ID, Num_Of_loops))
                     {
-                        comm_fail_counter = 0;
+                        comm_fail_counter[system_index] = 0;
                     }
                     else
                     {
-                        // A success resets this counter to zero, so only consecutive failures
-                        // count. Starting from zero, five failures raise it to 5 and the sixth
+                        // Each panel has its own counter. A success resets it to zero, so only
+                        // that panel's consecutive failures count. Starting from zero, five failures raise it to 5 and the sixth
                         // consecutive failure marks the panel offline. The counter is not reset
                         // when the panel goes offline.
-                        if (comm_fail_counter >= 5)
+                        if (comm_fail_counter[system_index] >= 5)
                             Is_Panel_Connected[system_index] = false;
                         else
-                            comm_fail_counter++;
+                            comm_fail_counter[system_index]++;
                     }
 
                     if (Global_Variables.Reset_Alarm_Flag)

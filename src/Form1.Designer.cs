@@ -195,10 +195,10 @@ namespace QuaroBex
             // label48
             // 
             this.label48.BackColor = System.Drawing.Color.Lime;
-            this.label48.Font = new System.Drawing.Font("Verdana", 14F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.label48.Location = new System.Drawing.Point(8, 45);
+            this.label48.Font = new System.Drawing.Font("Verdana", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.label48.Location = new System.Drawing.Point(8, 40);
             this.label48.Name = "label48";
-            this.label48.Size = new System.Drawing.Size(337, 40);
+            this.label48.Size = new System.Drawing.Size(337, 62);
             this.label48.TabIndex = 4;
             this.label48.Text = "NO FAULTS";
             this.label48.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
@@ -207,7 +207,7 @@ namespace QuaroBex
             // 
             this.Templabel1.Font = new System.Drawing.Font("Verdana", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.Templabel1.ForeColor = System.Drawing.Color.DodgerBlue;
-            this.Templabel1.Location = new System.Drawing.Point(8, 95);
+            this.Templabel1.Location = new System.Drawing.Point(8, 108);
             this.Templabel1.Name = "Templabel1";
             this.Templabel1.Size = new System.Drawing.Size(337, 24);
             this.Templabel1.TabIndex = 5;
@@ -216,7 +216,7 @@ namespace QuaroBex
             // TempValLabel1
             // 
             this.TempValLabel1.Font = new System.Drawing.Font("Verdana", 22F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.TempValLabel1.Location = new System.Drawing.Point(8, 122);
+            this.TempValLabel1.Location = new System.Drawing.Point(8, 132);
             this.TempValLabel1.Name = "TempValLabel1";
             this.TempValLabel1.Size = new System.Drawing.Size(337, 40);
             this.TempValLabel1.TabIndex = 6;
@@ -225,7 +225,7 @@ namespace QuaroBex
             // Setpointlabel
             // 
             this.Setpointlabel.Font = new System.Drawing.Font("Verdana", 11F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.Setpointlabel.Location = new System.Drawing.Point(8, 170);
+            this.Setpointlabel.Location = new System.Drawing.Point(8, 176);
             this.Setpointlabel.Name = "Setpointlabel";
             this.Setpointlabel.Size = new System.Drawing.Size(160, 24);
             this.Setpointlabel.TabIndex = 7;
@@ -234,7 +234,7 @@ namespace QuaroBex
             // label54
             // 
             this.label54.Font = new System.Drawing.Font("Verdana", 11F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.label54.Location = new System.Drawing.Point(175, 170);
+            this.label54.Location = new System.Drawing.Point(175, 176);
             this.label54.Name = "label54";
             this.label54.Size = new System.Drawing.Size(170, 24);
             this.label54.TabIndex = 8;
@@ -243,7 +243,7 @@ namespace QuaroBex
             // Load1
             // 
             this.Load1.Font = new System.Drawing.Font("Verdana", 11F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.Load1.Location = new System.Drawing.Point(8, 205);
+            this.Load1.Location = new System.Drawing.Point(8, 206);
             this.Load1.Name = "Load1";
             this.Load1.Size = new System.Drawing.Size(337, 24);
             this.Load1.TabIndex = 9;
@@ -251,7 +251,7 @@ namespace QuaroBex
             // 
             // progressBar1
             // 
-            this.progressBar1.Location = new System.Drawing.Point(8, 235);
+            this.progressBar1.Location = new System.Drawing.Point(8, 232);
             this.progressBar1.Name = "progressBar1";
             this.progressBar1.Size = new System.Drawing.Size(337, 25);
             this.progressBar1.TabIndex = 10;
@@ -259,7 +259,7 @@ namespace QuaroBex
             // label2
             // 
             this.label2.Font = new System.Drawing.Font("Verdana", 11F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.label2.Location = new System.Drawing.Point(8, 265);
+            this.label2.Location = new System.Drawing.Point(8, 262);
             this.label2.Name = "label2";
             this.label2.Size = new System.Drawing.Size(337, 24);
             this.label2.TabIndex = 11;
@@ -268,7 +268,7 @@ namespace QuaroBex
             // Modelabel1
             // 
             this.Modelabel1.Font = new System.Drawing.Font("Verdana", 11F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.Modelabel1.Location = new System.Drawing.Point(8, 300);
+            this.Modelabel1.Location = new System.Drawing.Point(8, 292);
             this.Modelabel1.Name = "Modelabel1";
             this.Modelabel1.Size = new System.Drawing.Size(337, 24);
             this.Modelabel1.TabIndex = 12;
@@ -315,10 +315,10 @@ namespace QuaroBex
             // label49
             // 
             this.label49.BackColor = System.Drawing.Color.Lime;
-            this.label49.Font = new System.Drawing.Font("Verdana", 14F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.label49.Location = new System.Drawing.Point(8, 45);
+            this.label49.Font = new System.Drawing.Font("Verdana", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.label49.Location = new System.Drawing.Point(8, 40);
             this.label49.Name = "label49";
-            this.label49.Size = new System.Drawing.Size(337, 40);
+            this.label49.Size = new System.Drawing.Size(337, 62);
             this.label49.TabIndex = 16;
             this.label49.Text = "NO FAULTS";
             this.label49.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
@@ -327,7 +327,7 @@ namespace QuaroBex
             // 
             this.label9.Font = new System.Drawing.Font("Verdana", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.label9.ForeColor = System.Drawing.Color.DodgerBlue;
-            this.label9.Location = new System.Drawing.Point(8, 95);
+            this.label9.Location = new System.Drawing.Point(8, 108);
             this.label9.Name = "label9";
             this.label9.Size = new System.Drawing.Size(337, 24);
             this.label9.TabIndex = 17;
@@ -336,7 +336,7 @@ namespace QuaroBex
             // label8
             // 
             this.label8.Font = new System.Drawing.Font("Verdana", 22F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.label8.Location = new System.Drawing.Point(8, 122);
+            this.label8.Location = new System.Drawing.Point(8, 132);
             this.label8.Name = "label8";
             this.label8.Size = new System.Drawing.Size(337, 40);
             this.label8.TabIndex = 18;
@@ -345,7 +345,7 @@ namespace QuaroBex
             // label7
             // 
             this.label7.Font = new System.Drawing.Font("Verdana", 11F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.label7.Location = new System.Drawing.Point(8, 170);
+            this.label7.Location = new System.Drawing.Point(8, 176);
             this.label7.Name = "label7";
             this.label7.Size = new System.Drawing.Size(160, 24);
             this.label7.TabIndex = 19;
@@ -354,7 +354,7 @@ namespace QuaroBex
             // label6
             // 
             this.label6.Font = new System.Drawing.Font("Verdana", 11F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.label6.Location = new System.Drawing.Point(175, 170);
+            this.label6.Location = new System.Drawing.Point(175, 176);
             this.label6.Name = "label6";
             this.label6.Size = new System.Drawing.Size(170, 24);
             this.label6.TabIndex = 20;
@@ -363,7 +363,7 @@ namespace QuaroBex
             // label4
             // 
             this.label4.Font = new System.Drawing.Font("Verdana", 11F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.label4.Location = new System.Drawing.Point(8, 205);
+            this.label4.Location = new System.Drawing.Point(8, 206);
             this.label4.Name = "label4";
             this.label4.Size = new System.Drawing.Size(337, 24);
             this.label4.TabIndex = 21;
@@ -371,7 +371,7 @@ namespace QuaroBex
             // 
             // progressBar2
             // 
-            this.progressBar2.Location = new System.Drawing.Point(8, 235);
+            this.progressBar2.Location = new System.Drawing.Point(8, 232);
             this.progressBar2.Name = "progressBar2";
             this.progressBar2.Size = new System.Drawing.Size(337, 25);
             this.progressBar2.TabIndex = 22;
@@ -379,7 +379,7 @@ namespace QuaroBex
             // label3
             // 
             this.label3.Font = new System.Drawing.Font("Verdana", 11F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.label3.Location = new System.Drawing.Point(8, 265);
+            this.label3.Location = new System.Drawing.Point(8, 262);
             this.label3.Name = "label3";
             this.label3.Size = new System.Drawing.Size(337, 24);
             this.label3.TabIndex = 23;
@@ -388,7 +388,7 @@ namespace QuaroBex
             // label5
             // 
             this.label5.Font = new System.Drawing.Font("Verdana", 11F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.label5.Location = new System.Drawing.Point(8, 300);
+            this.label5.Location = new System.Drawing.Point(8, 292);
             this.label5.Name = "label5";
             this.label5.Size = new System.Drawing.Size(337, 24);
             this.label5.TabIndex = 24;
@@ -435,10 +435,10 @@ namespace QuaroBex
             // label50
             // 
             this.label50.BackColor = System.Drawing.Color.Lime;
-            this.label50.Font = new System.Drawing.Font("Verdana", 14F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.label50.Location = new System.Drawing.Point(8, 45);
+            this.label50.Font = new System.Drawing.Font("Verdana", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.label50.Location = new System.Drawing.Point(8, 40);
             this.label50.Name = "label50";
-            this.label50.Size = new System.Drawing.Size(337, 40);
+            this.label50.Size = new System.Drawing.Size(337, 62);
             this.label50.TabIndex = 28;
             this.label50.Text = "NO FAULTS";
             this.label50.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
@@ -447,7 +447,7 @@ namespace QuaroBex
             // 
             this.label18.Font = new System.Drawing.Font("Verdana", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.label18.ForeColor = System.Drawing.Color.DodgerBlue;
-            this.label18.Location = new System.Drawing.Point(8, 95);
+            this.label18.Location = new System.Drawing.Point(8, 108);
             this.label18.Name = "label18";
             this.label18.Size = new System.Drawing.Size(337, 24);
             this.label18.TabIndex = 29;
@@ -456,7 +456,7 @@ namespace QuaroBex
             // label17
             // 
             this.label17.Font = new System.Drawing.Font("Verdana", 22F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.label17.Location = new System.Drawing.Point(8, 122);
+            this.label17.Location = new System.Drawing.Point(8, 132);
             this.label17.Name = "label17";
             this.label17.Size = new System.Drawing.Size(337, 40);
             this.label17.TabIndex = 30;
@@ -465,7 +465,7 @@ namespace QuaroBex
             // label16
             // 
             this.label16.Font = new System.Drawing.Font("Verdana", 11F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.label16.Location = new System.Drawing.Point(8, 170);
+            this.label16.Location = new System.Drawing.Point(8, 176);
             this.label16.Name = "label16";
             this.label16.Size = new System.Drawing.Size(160, 24);
             this.label16.TabIndex = 31;
@@ -474,7 +474,7 @@ namespace QuaroBex
             // label15
             // 
             this.label15.Font = new System.Drawing.Font("Verdana", 11F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.label15.Location = new System.Drawing.Point(175, 170);
+            this.label15.Location = new System.Drawing.Point(175, 176);
             this.label15.Name = "label15";
             this.label15.Size = new System.Drawing.Size(170, 24);
             this.label15.TabIndex = 32;
@@ -483,7 +483,7 @@ namespace QuaroBex
             // label13
             // 
             this.label13.Font = new System.Drawing.Font("Verdana", 11F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.label13.Location = new System.Drawing.Point(8, 205);
+            this.label13.Location = new System.Drawing.Point(8, 206);
             this.label13.Name = "label13";
             this.label13.Size = new System.Drawing.Size(337, 24);
             this.label13.TabIndex = 33;
@@ -491,7 +491,7 @@ namespace QuaroBex
             // 
             // progressBar3
             // 
-            this.progressBar3.Location = new System.Drawing.Point(8, 235);
+            this.progressBar3.Location = new System.Drawing.Point(8, 232);
             this.progressBar3.Name = "progressBar3";
             this.progressBar3.Size = new System.Drawing.Size(337, 25);
             this.progressBar3.TabIndex = 34;
@@ -499,7 +499,7 @@ namespace QuaroBex
             // label12
             // 
             this.label12.Font = new System.Drawing.Font("Verdana", 11F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.label12.Location = new System.Drawing.Point(8, 265);
+            this.label12.Location = new System.Drawing.Point(8, 262);
             this.label12.Name = "label12";
             this.label12.Size = new System.Drawing.Size(337, 24);
             this.label12.TabIndex = 35;
@@ -508,7 +508,7 @@ namespace QuaroBex
             // label14
             // 
             this.label14.Font = new System.Drawing.Font("Verdana", 11F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.label14.Location = new System.Drawing.Point(8, 300);
+            this.label14.Location = new System.Drawing.Point(8, 292);
             this.label14.Name = "label14";
             this.label14.Size = new System.Drawing.Size(337, 24);
             this.label14.TabIndex = 36;
@@ -555,10 +555,10 @@ namespace QuaroBex
             // label51
             // 
             this.label51.BackColor = System.Drawing.Color.Lime;
-            this.label51.Font = new System.Drawing.Font("Verdana", 14F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.label51.Location = new System.Drawing.Point(8, 45);
+            this.label51.Font = new System.Drawing.Font("Verdana", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.label51.Location = new System.Drawing.Point(8, 40);
             this.label51.Name = "label51";
-            this.label51.Size = new System.Drawing.Size(337, 40);
+            this.label51.Size = new System.Drawing.Size(337, 62);
             this.label51.TabIndex = 40;
             this.label51.Text = "NO FAULTS";
             this.label51.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
@@ -567,7 +567,7 @@ namespace QuaroBex
             // 
             this.label27.Font = new System.Drawing.Font("Verdana", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.label27.ForeColor = System.Drawing.Color.DodgerBlue;
-            this.label27.Location = new System.Drawing.Point(8, 95);
+            this.label27.Location = new System.Drawing.Point(8, 108);
             this.label27.Name = "label27";
             this.label27.Size = new System.Drawing.Size(337, 24);
             this.label27.TabIndex = 41;
@@ -576,7 +576,7 @@ namespace QuaroBex
             // label26
             // 
             this.label26.Font = new System.Drawing.Font("Verdana", 22F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.label26.Location = new System.Drawing.Point(8, 122);
+            this.label26.Location = new System.Drawing.Point(8, 132);
             this.label26.Name = "label26";
             this.label26.Size = new System.Drawing.Size(337, 40);
             this.label26.TabIndex = 42;
@@ -585,7 +585,7 @@ namespace QuaroBex
             // label25
             // 
             this.label25.Font = new System.Drawing.Font("Verdana", 11F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.label25.Location = new System.Drawing.Point(8, 170);
+            this.label25.Location = new System.Drawing.Point(8, 176);
             this.label25.Name = "label25";
             this.label25.Size = new System.Drawing.Size(160, 24);
             this.label25.TabIndex = 43;
@@ -594,7 +594,7 @@ namespace QuaroBex
             // label24
             // 
             this.label24.Font = new System.Drawing.Font("Verdana", 11F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.label24.Location = new System.Drawing.Point(175, 170);
+            this.label24.Location = new System.Drawing.Point(175, 176);
             this.label24.Name = "label24";
             this.label24.Size = new System.Drawing.Size(170, 24);
             this.label24.TabIndex = 44;
@@ -603,7 +603,7 @@ namespace QuaroBex
             // label22
             // 
             this.label22.Font = new System.Drawing.Font("Verdana", 11F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.label22.Location = new System.Drawing.Point(8, 205);
+            this.label22.Location = new System.Drawing.Point(8, 206);
             this.label22.Name = "label22";
             this.label22.Size = new System.Drawing.Size(337, 24);
             this.label22.TabIndex = 45;
@@ -611,7 +611,7 @@ namespace QuaroBex
             // 
             // progressBar4
             // 
-            this.progressBar4.Location = new System.Drawing.Point(8, 235);
+            this.progressBar4.Location = new System.Drawing.Point(8, 232);
             this.progressBar4.Name = "progressBar4";
             this.progressBar4.Size = new System.Drawing.Size(337, 25);
             this.progressBar4.TabIndex = 46;
@@ -619,7 +619,7 @@ namespace QuaroBex
             // label21
             // 
             this.label21.Font = new System.Drawing.Font("Verdana", 11F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.label21.Location = new System.Drawing.Point(8, 265);
+            this.label21.Location = new System.Drawing.Point(8, 262);
             this.label21.Name = "label21";
             this.label21.Size = new System.Drawing.Size(337, 24);
             this.label21.TabIndex = 47;
@@ -628,7 +628,7 @@ namespace QuaroBex
             // label23
             // 
             this.label23.Font = new System.Drawing.Font("Verdana", 11F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.label23.Location = new System.Drawing.Point(8, 300);
+            this.label23.Location = new System.Drawing.Point(8, 292);
             this.label23.Name = "label23";
             this.label23.Size = new System.Drawing.Size(337, 24);
             this.label23.TabIndex = 48;
@@ -675,10 +675,10 @@ namespace QuaroBex
             // label53
             // 
             this.label53.BackColor = System.Drawing.Color.Lime;
-            this.label53.Font = new System.Drawing.Font("Verdana", 14F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.label53.Location = new System.Drawing.Point(8, 45);
+            this.label53.Font = new System.Drawing.Font("Verdana", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.label53.Location = new System.Drawing.Point(8, 40);
             this.label53.Name = "label53";
-            this.label53.Size = new System.Drawing.Size(337, 40);
+            this.label53.Size = new System.Drawing.Size(337, 62);
             this.label53.TabIndex = 52;
             this.label53.Text = "NO FAULTS";
             this.label53.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
@@ -687,7 +687,7 @@ namespace QuaroBex
             // 
             this.label36.Font = new System.Drawing.Font("Verdana", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.label36.ForeColor = System.Drawing.Color.DodgerBlue;
-            this.label36.Location = new System.Drawing.Point(8, 95);
+            this.label36.Location = new System.Drawing.Point(8, 108);
             this.label36.Name = "label36";
             this.label36.Size = new System.Drawing.Size(337, 24);
             this.label36.TabIndex = 53;
@@ -696,7 +696,7 @@ namespace QuaroBex
             // label35
             // 
             this.label35.Font = new System.Drawing.Font("Verdana", 22F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.label35.Location = new System.Drawing.Point(8, 122);
+            this.label35.Location = new System.Drawing.Point(8, 132);
             this.label35.Name = "label35";
             this.label35.Size = new System.Drawing.Size(337, 40);
             this.label35.TabIndex = 54;
@@ -705,7 +705,7 @@ namespace QuaroBex
             // label34
             // 
             this.label34.Font = new System.Drawing.Font("Verdana", 11F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.label34.Location = new System.Drawing.Point(8, 170);
+            this.label34.Location = new System.Drawing.Point(8, 176);
             this.label34.Name = "label34";
             this.label34.Size = new System.Drawing.Size(160, 24);
             this.label34.TabIndex = 55;
@@ -714,7 +714,7 @@ namespace QuaroBex
             // label33
             // 
             this.label33.Font = new System.Drawing.Font("Verdana", 11F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.label33.Location = new System.Drawing.Point(175, 170);
+            this.label33.Location = new System.Drawing.Point(175, 176);
             this.label33.Name = "label33";
             this.label33.Size = new System.Drawing.Size(170, 24);
             this.label33.TabIndex = 56;
@@ -723,7 +723,7 @@ namespace QuaroBex
             // label31
             // 
             this.label31.Font = new System.Drawing.Font("Verdana", 11F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.label31.Location = new System.Drawing.Point(8, 205);
+            this.label31.Location = new System.Drawing.Point(8, 206);
             this.label31.Name = "label31";
             this.label31.Size = new System.Drawing.Size(337, 24);
             this.label31.TabIndex = 57;
@@ -731,7 +731,7 @@ namespace QuaroBex
             // 
             // progressBar5
             // 
-            this.progressBar5.Location = new System.Drawing.Point(8, 235);
+            this.progressBar5.Location = new System.Drawing.Point(8, 232);
             this.progressBar5.Name = "progressBar5";
             this.progressBar5.Size = new System.Drawing.Size(337, 25);
             this.progressBar5.TabIndex = 58;
@@ -739,7 +739,7 @@ namespace QuaroBex
             // label30
             // 
             this.label30.Font = new System.Drawing.Font("Verdana", 11F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.label30.Location = new System.Drawing.Point(8, 265);
+            this.label30.Location = new System.Drawing.Point(8, 262);
             this.label30.Name = "label30";
             this.label30.Size = new System.Drawing.Size(337, 24);
             this.label30.TabIndex = 59;
@@ -748,7 +748,7 @@ namespace QuaroBex
             // label32
             // 
             this.label32.Font = new System.Drawing.Font("Verdana", 11F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.label32.Location = new System.Drawing.Point(8, 300);
+            this.label32.Location = new System.Drawing.Point(8, 292);
             this.label32.Name = "label32";
             this.label32.Size = new System.Drawing.Size(337, 24);
             this.label32.TabIndex = 60;
@@ -795,10 +795,10 @@ namespace QuaroBex
             // label52
             // 
             this.label52.BackColor = System.Drawing.Color.Lime;
-            this.label52.Font = new System.Drawing.Font("Verdana", 14F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.label52.Location = new System.Drawing.Point(8, 45);
+            this.label52.Font = new System.Drawing.Font("Verdana", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.label52.Location = new System.Drawing.Point(8, 40);
             this.label52.Name = "label52";
-            this.label52.Size = new System.Drawing.Size(337, 40);
+            this.label52.Size = new System.Drawing.Size(337, 62);
             this.label52.TabIndex = 64;
             this.label52.Text = "NO FAULTS";
             this.label52.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
@@ -807,7 +807,7 @@ namespace QuaroBex
             // 
             this.label45.Font = new System.Drawing.Font("Verdana", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.label45.ForeColor = System.Drawing.Color.DodgerBlue;
-            this.label45.Location = new System.Drawing.Point(8, 95);
+            this.label45.Location = new System.Drawing.Point(8, 108);
             this.label45.Name = "label45";
             this.label45.Size = new System.Drawing.Size(337, 24);
             this.label45.TabIndex = 65;
@@ -816,7 +816,7 @@ namespace QuaroBex
             // label44
             // 
             this.label44.Font = new System.Drawing.Font("Verdana", 22F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.label44.Location = new System.Drawing.Point(8, 122);
+            this.label44.Location = new System.Drawing.Point(8, 132);
             this.label44.Name = "label44";
             this.label44.Size = new System.Drawing.Size(337, 40);
             this.label44.TabIndex = 66;
@@ -825,7 +825,7 @@ namespace QuaroBex
             // label43
             // 
             this.label43.Font = new System.Drawing.Font("Verdana", 11F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.label43.Location = new System.Drawing.Point(8, 170);
+            this.label43.Location = new System.Drawing.Point(8, 176);
             this.label43.Name = "label43";
             this.label43.Size = new System.Drawing.Size(160, 24);
             this.label43.TabIndex = 67;
@@ -834,7 +834,7 @@ namespace QuaroBex
             // label42
             // 
             this.label42.Font = new System.Drawing.Font("Verdana", 11F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.label42.Location = new System.Drawing.Point(175, 170);
+            this.label42.Location = new System.Drawing.Point(175, 176);
             this.label42.Name = "label42";
             this.label42.Size = new System.Drawing.Size(170, 24);
             this.label42.TabIndex = 68;
@@ -843,7 +843,7 @@ namespace QuaroBex
             // label40
             // 
             this.label40.Font = new System.Drawing.Font("Verdana", 11F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.label40.Location = new System.Drawing.Point(8, 205);
+            this.label40.Location = new System.Drawing.Point(8, 206);
             this.label40.Name = "label40";
             this.label40.Size = new System.Drawing.Size(337, 24);
             this.label40.TabIndex = 69;
@@ -851,7 +851,7 @@ namespace QuaroBex
             // 
             // progressBar6
             // 
-            this.progressBar6.Location = new System.Drawing.Point(8, 235);
+            this.progressBar6.Location = new System.Drawing.Point(8, 232);
             this.progressBar6.Name = "progressBar6";
             this.progressBar6.Size = new System.Drawing.Size(337, 25);
             this.progressBar6.TabIndex = 70;
@@ -859,7 +859,7 @@ namespace QuaroBex
             // label39
             // 
             this.label39.Font = new System.Drawing.Font("Verdana", 11F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.label39.Location = new System.Drawing.Point(8, 265);
+            this.label39.Location = new System.Drawing.Point(8, 262);
             this.label39.Name = "label39";
             this.label39.Size = new System.Drawing.Size(337, 24);
             this.label39.TabIndex = 71;
@@ -868,7 +868,7 @@ namespace QuaroBex
             // label41
             // 
             this.label41.Font = new System.Drawing.Font("Verdana", 11F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.label41.Location = new System.Drawing.Point(8, 300);
+            this.label41.Location = new System.Drawing.Point(8, 292);
             this.label41.Name = "label41";
             this.label41.Size = new System.Drawing.Size(337, 24);
             this.label41.TabIndex = 72;

@@ -217,8 +217,6 @@ namespace QuaroBex
                 main_form.Is_Panel_Connected[i] = Read_TCP(main_form.Get_IP_Address(i), Convert.ToString(main_form.Get_Port_Num(i)),
                     main_form.Get_Slave_ID(i), main_form.Get_Num_Of_Loops(i));
             }
-            // The rows are drawn in the connection colours.
-            main_form.listBox1.Invalidate();
         }
     }
 }

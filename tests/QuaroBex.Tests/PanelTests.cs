@@ -57,10 +57,11 @@ namespace QuaroBex.Tests
         public void Live_readings_and_error_inputs_show_on_the_page_tree_and_list_and_a_lost_panel_goes_grey()
         {
             using (var panel = new PanelStub(A))
-            using (var app = new TestApp(Row("P1", A, 0)))
+            using (var other = new PanelStub(B))
+            using (var app = new TestApp(Row("P1", A, 0), Row("P2", B, 0)))
             {
                 Form1 f = Start(app);
-                f.Is_Panel_Connected[0] = true;
+                f.Is_Panel_Connected[0] = f.Is_Panel_Connected[1] = true;
                 panel.Set("ir 0 215", "ir 72 123", "ir 1 -5", "ir 216 40", "di 504 1", "di 576 1");
                 app.Pass(); app.Pass();
                 Assert.Equal("215  °F", app.Get<Label>("TempValLabel1").Text);
@@ -91,6 +92,7 @@ namespace QuaroBex.Tests
                 Assert.True(f.Is_Panel_Connected[0]);
                 app.Pass(); app.Pass();
                 Assert.False(f.Is_Panel_Connected[0]);
+                Assert.True(f.Is_Panel_Connected[1]);
                 Assert.Equal("NOT CONNECTED", app.Get<Label>("label48").Text);
             }
         }
@@ -198,8 +200,8 @@ namespace QuaroBex.Tests
                     Assert.Equal(new[] { "Appl Error: Unable to connect to Off. Please open a connection to this system first." }, seen);
                     // Every loop gets loop 0's set point (100) and Lo load setpoint (1000).
                     Assert.Equal(new[] { 100, 1000 }, new[] { panels[0].Holds("hr", 7), panels[0].Holds("hr", 655) });
-                    Assert.Equal(new[] { 100, 1000, 1000 }, new[] { 2, 26, 31 }.Select(r => panels[1].Holds("hr", r)));
-                    Assert.Equal(new[] { 100, 700 }, new[] { 72, 1301 + 71 }.Select(r => panels[2].Holds("hr", r)));
+                    Assert.Equal(new[] { 100, 700, 300, 1000, 1000 }, new[] { 2, 10, 13, 26, 31 }.Select(r => panels[1].Holds("hr", r)));
+                    Assert.Equal(new[] { 100, 700, 1000 }, new[] { 72, 1301 + 71, 1589 }.Select(r => panels[2].Holds("hr", r)));
                     Assert.Equal(new[] { 100, 1000 }, new[] { 12, 269 + 11 }.Select(r => panels[3].Holds("hr", r)));
                     Assert.True(Global_Variables.transfer_suceed);
                 }

@@ -124,7 +124,7 @@ namespace QuaroBex.Tests
                     f.SetValue(null, Activator.CreateInstance(f.FieldType));
             }
             Global_Variables.panel_visible = true;
-            Form1.comm_fail_counter = 0;
+            Array.Clear(Form1.comm_fail_counter, 0, Form1.comm_fail_counter.Length);
         }
 
         public void Dispose()
