@@ -22,8 +22,8 @@ namespace QuaroBex
 
         /// <summary>
         /// Shows a small progress window and pumps messages until the monitoring pass has handled
-        /// the raised request and set transfer_complete, or Progress_Timeout has passed. On a
-        /// timeout it says so and withdraws the request, so it is not sent later.
+        /// the raised request and set transfer_complete, or Progress_Timeout has passed, when it
+        /// says the panel did not answer.
         /// </summary>
         public void Show_Progress_bar()
         {
@@ -52,11 +52,6 @@ namespace QuaroBex
 
             if (!Is_Request_Handled())
             {
-                Global_Variables.read_setpoint_settings = false;
-                Global_Variables.Get_Alarm_Files_Flag = false;
-                Global_Variables.Get_Mapping_Files_Flag = false;
-                Global_Variables.send_data_flag = false;
-                Global_Variables.Sync_systems_flag = false;
                 MessageBox.Show("The panel did not answer.", "Communication Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }

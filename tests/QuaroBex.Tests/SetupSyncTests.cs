@@ -109,7 +109,7 @@ namespace QuaroBex.Tests
         }
 
         [Fact]
-        public void Send_to_an_unanswering_panel_times_out_withdraws_and_close_asks()
+        public void Send_to_an_unanswering_panel_times_out_and_close_asks()
         {
             using (var app = new TestApp(Row("P1", 9, 0)))
             {
@@ -132,7 +132,6 @@ namespace QuaroBex.Tests
                 Assert.Equal(new[] { "Communication Error: The panel did not answer.",
                     "Changes Not Sent: Changes were made and not sent to the panel. Close anyway?" }, seen);
                 Assert.Equal(77, Global_Variables.Send_Spt[0, 0]);
-                Assert.False(Global_Variables.send_data_flag);
             }
         }
 
