@@ -348,6 +348,15 @@ namespace QuaroBex
 
         public void Get_all_mapping_data()
         {
+            // As in Logsbutton_Click: for a connected panel of device type 0 the flag is set
+            // first, then Show_Progress_bar waits while the worker fetches the four mapping files.
+            if ((Get_Device_Type(selected_panel_index) == 0) && Is_Panel_Connected[selected_panel_index])
+            {
+                Global_Variables.Get_Mapping_Files_Flag = true;
+                Setup_Form ss_form = new Setup_Form(this);
+                ss_form.Show_Progress_bar();
+                ss_form.Dispose();
+            }
         }
 
         private void button19_Click(object sender, EventArgs e)
