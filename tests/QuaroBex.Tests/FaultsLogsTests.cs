@@ -43,15 +43,18 @@ namespace QuaroBex.Tests
         [Fact]
         public void Faults_lists_faulted_circuits_with_their_flags_or_none()
         {
+            using (var panel = new PanelStub("127.0.0.32"))
             using (var app = new TestApp(Proface, Canless))
             {
                 Form1 f = app.Start();
                 f.selected_panel_index = 1;
-                Assert.Equal("No active faults", Open(app, "Faultsbutton", "listBox1"));
-                Global_Variables.Hi_Temp_Error[1, 0] = true;
-                Global_Variables.Sensor_Error[1, 0] = true;
-                Global_Variables.COMM_Error[1, 1] = true;
+                f.Is_Panel_Connected[1] = true;
                 Global_Variables.GFI_Error[0, 0] = true;
+                app.Pass();
+                Assert.Equal("No active faults", Open(app, "Faultsbutton", "listBox1"));
+                // Circuit 1: HI TEMP and SENSOR; circuit 2: COMM.
+                panel.Set("di 0 1", "di 360 1", "di 433 1");
+                app.Pass();
                 Assert.Equal("Circuit #1: HI TEMP, SENSOR|Circuit #2: COMM", Open(app, "Faultsbutton", "listBox1"));
             }
         }
@@ -78,6 +81,7 @@ namespace QuaroBex.Tests
         [Fact]
         public void Logs_of_connected_proface_panel_shows_alarms_file_from_its_ftp()
         {
+            using (var panel = new PanelStub("127.0.0.31"))
             using (var app = new TestApp(Proface))
             {
                 string ftp = Path.Combine(app.Folder, "ftp");
@@ -96,6 +100,7 @@ namespace QuaroBex.Tests
         [Fact]
         public void Comms_on_connected_proface_panel_fetches_the_four_mapping_files()
         {
+            using (var panel = new PanelStub("127.0.0.31"))
             using (var app = new TestApp(Proface))
             {
                 string ftp = Path.Combine(app.Folder, "ftp");
