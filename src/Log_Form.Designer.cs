@@ -29,6 +29,7 @@ namespace QuaroBex
             this.textBox1.ReadOnly = true;
             this.textBox1.ScrollBars = System.Windows.Forms.ScrollBars.Both;
             this.textBox1.Size = new System.Drawing.Size(860, 500);
+            this.textBox1.TabIndex = 1;
             this.textBox1.WordWrap = false;
             //
             // button1
@@ -37,6 +38,7 @@ namespace QuaroBex
             this.button1.Location = new System.Drawing.Point(752, 550);
             this.button1.Name = "button1";
             this.button1.Size = new System.Drawing.Size(120, 40);
+            this.button1.TabIndex = 0;
             this.button1.Text = "Close";
             this.button1.Click += new System.EventHandler(this.button1_Click);
             //
