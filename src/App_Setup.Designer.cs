@@ -305,7 +305,7 @@ namespace QuaroBex
             this.MaximizeBox = false;
             this.MinimizeBox = false;
             this.Name = "App_Setup";
-            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
+            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "App Setup";
             this.ResumeLayout(false);
             this.PerformLayout();
