@@ -137,7 +137,7 @@ namespace QuaroBex.Tests
                     Assert.False(p.WaitForExit(6000));
                     var close = new ProcessStartInfo("/usr/bin/python3", "\"" + Path.Combine(Path.GetDirectoryName(exe), "close_window.py") + "\" iTRACE") { UseShellExecute = false };
                     close.EnvironmentVariables["DISPLAY"] = display;
-                    Process.Start(close).WaitForExit(15000);
+                    Process.Start(close).WaitForExit(35000);
                     Assert.True(p.WaitForExit(10000));
                     Assert.Equal(0, p.ExitCode);
                 }

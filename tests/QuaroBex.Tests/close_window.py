@@ -4,7 +4,7 @@ import sys, time
 from Xlib import display, protocol, X
 
 d = display.Display()
-for _ in range(100):
+for _ in range(300):
     found = [w for w in d.screen().root.query_tree().children if w.get_wm_name() == sys.argv[1]]
     if found:
         break
