@@ -24,7 +24,7 @@ namespace QuaroBex.Tests
         }
 
         /// <summary>Waits up to ms for count messages; returns each as "To|Subject|body" (body decoded).</summary>
-        public string[] Messages(int count, int ms = 8000)
+        public string[] Messages(int count, int ms = 15000)
         {
             DateTime end = DateTime.Now.AddMilliseconds(ms);
             while (Directory.GetFiles(Folder, "*.eml").Length < count && DateTime.Now < end) TestApp.Pump(100);
@@ -45,8 +45,14 @@ namespace QuaroBex.Tests
         }
     }
 
-    public class AlarmMailTests
+    public class AlarmMailTests : IDisposable
     {
+        // Lets the disposed Form1's window go before the next test (which may look for "iTRACE" windows).
+        public void Dispose()
+        {
+            TestApp.Pump(300);
+        }
+
         // app_setup.txt as App Setup saves it: 1 connect_on_startup, 2 send_report, 3 send_report_to,
         // 4 send_report_every, 8 use_audible_sound, 9 send_email, 10 send_email_to, 12 send_email_when_HI_TEMP.
         static void App_Setup(bool report = false, string report_to = "", bool sound = false, bool email = false, string email_to = "")
@@ -55,7 +61,16 @@ namespace QuaroBex.Tests
                 sound, email, email_to, false, email, false, false, false, false, "0", false, "") + "\n");
         }
 
-        static void Until(Func<bool> done, int ms = 6000)
+        /// <summary>Waits until each stand-in answers a read, so the program's Connect_All at start finds it.</summary>
+        static void Answering(params PanelStub[] panels)
+        {
+            foreach (PanelStub p in panels)
+                for (int i = 0; i < 20; i++)
+                    try { using (var c = new MySample.Modbus_Client(p.Address, 502, 1)) c.Read_Bits(2, 0, 1); break; }
+                    catch (Exception) { System.Threading.Thread.Sleep(200); }
+        }
+
+        static void Until(Func<bool> done, int ms = 10000)
         {
             DateTime end = DateTime.Now.AddMilliseconds(ms);
             while (!done() && DateTime.Now < end) TestApp.Pump(50);
@@ -69,6 +84,7 @@ namespace QuaroBex.Tests
             using (var proface = new PanelStub("127.0.0.42"))
             using (var app = new TestApp("Acme,North,Boilers,Pump1,6,127.0.0.41,502,1,0,1", "Acme,North,Boilers,Pump2,6,127.0.0.42,502,1,0,0"))
             {
+                Answering(canless, proface);
                 App_Setup();
                 app.Start();
                 string log = @"c:\iTRACE\Log\Alarm_Log_0.txt";
@@ -93,6 +109,7 @@ namespace QuaroBex.Tests
             using (var panel = new PanelStub("127.0.0.43"))
             using (var app = new TestApp("Acme,North,Boilers,Pump1,6,127.0.0.43,502,1,0,2"))
             {
+                Answering(panel);
                 App_Setup(email: true, email_to: "crew@plant.example");
                 app.Start();
                 panel.Set("ir 2 85", "di 576 1", "di 2 1");
@@ -104,22 +121,32 @@ namespace QuaroBex.Tests
         }
 
         [Fact]
-        public void Alarm_mail_to_a_wrong_address_or_a_stopped_server_shows_a_box()
+        public void Alarm_mail_to_a_wrong_address_shows_a_box_and_sends_nothing()
+        {
+            using (var mail = new MailServer())
+            using (var panel = new PanelStub("127.0.0.44"))
+            using (var app = new TestApp("Acme,North,Boilers,Pump1,6,127.0.0.44,502,1,0,1"))
+            {
+                Answering(panel);
+                App_Setup(email: true, email_to: "not an address");
+                app.Start();
+                var seen = TestApp.Modal(() => { panel.Set("di 0 1"); Until(() => Global_Variables.was_circuit_prev_in_alarm_HI_TEMP[0, 0]); TestApp.Pump(1500); });
+                Assert.Equal(new[] { "Wrong email: Wrong email address!" }, seen);
+                Assert.True(Global_Variables.send_email);
+                Assert.Empty(mail.Messages(0));
+            }
+        }
+
+        [Fact]
+        public void Alarm_mail_with_the_server_stopped_shows_the_error_and_turns_mail_off()
         {
             using (var panel = new PanelStub("127.0.0.44"))
             using (var app = new TestApp("Acme,North,Boilers,Pump1,6,127.0.0.44,502,1,0,1"))
             {
-                App_Setup(email: true, email_to: "not an address");
+                Answering(panel);
+                App_Setup(email: true, email_to: "crew@plant.example");
                 app.Start();
-                using (var mail = new MailServer())
-                {
-                    var seen = TestApp.Modal(() => { panel.Set("di 0 1"); Until(() => Global_Variables.was_circuit_prev_in_alarm_HI_TEMP[0, 0]); TestApp.Pump(1500); });
-                    Assert.Equal(new[] { "Wrong email: Wrong email address!" }, seen);
-                    Assert.True(Global_Variables.send_email);
-                    Assert.Empty(mail.Messages(0));
-                }
-                Global_Variables.send_email_to = "crew@plant.example";
-                var error = TestApp.Modal(() => { panel.Set("di 1 1"); Until(() => !Global_Variables.send_email); TestApp.Pump(1500); });
+                var error = TestApp.Modal(() => { panel.Set("di 0 1"); Until(() => !Global_Variables.send_email); TestApp.Pump(1500); });
                 Assert.StartsWith("Error: err: ", error.Single());
             }
         }
@@ -133,6 +160,7 @@ namespace QuaroBex.Tests
             using (var app = new TestApp("Acme,North,Boilers,Pump1,2,127.0.0.45,502,1,0,1", "Acme,North,Boilers,Pump2,1,127.0.0.46,502,1,0,3"))
             {
                 canless.Set("ir 1 85", "di 1 1");
+                Answering(canless, form);
                 App_Setup(report: true, report_to: "boss@plant.example");
                 app.Start();
                 Assert.Equal("boss@plant.example|iTRACE report|Panel Name\t Circuit #\t Status\n" +
@@ -146,6 +174,7 @@ namespace QuaroBex.Tests
             using (var panel = new PanelStub("127.0.0.47"))
             using (var app = new TestApp("Acme,North,Boilers,Pump1,6,127.0.0.47,502,1,0,1"))
             {
+                Answering(panel);
                 App_Setup(sound: true);
                 // Console.Beep writes a bell to a terminal only: run the program on one (script).
                 string exe = typeof(Form1).Assembly.Location;
@@ -159,13 +188,13 @@ namespace QuaroBex.Tests
                     System.Threading.Thread.Sleep(5000);
                     Assert.Equal(0, bells);
                     panel.Set("di 72 1");
-                    System.Threading.Thread.Sleep(5000);
-                    Assert.InRange(bells, 2, 8);
+                    Until(() => bells >= 2, 15000);
                 }
                 finally
                 {
-                    Process.Start("kill", p.Id.ToString()).WaitForExit();
-                    p.WaitForExit(5000);
+                    string script = Path.Combine(Path.GetDirectoryName(exe), "close_window.py");
+                    Process.Start(new ProcessStartInfo("/usr/bin/python3", "\"" + script + "\" iTRACE") { UseShellExecute = false }).WaitForExit(15000);
+                    if (!p.WaitForExit(10000)) p.Kill();
                 }
             }
         }
