@@ -9,10 +9,13 @@ import os
 import ssl
 import sys
 import threading
+import warnings
 
 from aiosmtpd.controller import Controller
 from aiosmtpd.smtp import AuthResult
 
+# aiosmtpd itself sets the deprecated Session.login_data on every login.
+warnings.filterwarnings("ignore", "Session.login_data")
 CERT_DIR = "/usr/local/share/smtp-stand-in"
 
 
