@@ -42,6 +42,7 @@ namespace QuaroBex.Tests
         {
             if (!server.HasExited) server.Kill();
             server.WaitForExit();
+            try { Directory.Delete(Folder, true); } catch (IOException) { }
         }
     }
 
@@ -140,8 +141,8 @@ namespace QuaroBex.Tests
         [Fact]
         public void Alarm_mail_with_the_server_stopped_shows_the_error_and_turns_mail_off()
         {
-            using (var panel = new PanelStub("127.0.0.44"))
-            using (var app = new TestApp("Acme,North,Boilers,Pump1,6,127.0.0.44,502,1,0,1"))
+            using (var panel = new PanelStub("127.0.0.48"))
+            using (var app = new TestApp("Acme,North,Boilers,Pump1,6,127.0.0.48,502,1,0,1"))
             {
                 Answering(panel);
                 App_Setup(email: true, email_to: "crew@plant.example");
