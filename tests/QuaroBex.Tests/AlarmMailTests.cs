@@ -46,29 +46,14 @@ namespace QuaroBex.Tests
         }
     }
 
-    public class AlarmMailTests : IDisposable
+    public class AlarmMailTests
     {
-        // Lets the disposed Form1's window go before the next test (which may look for "iTRACE" windows).
-        public void Dispose()
-        {
-            TestApp.Pump(300);
-        }
-
         // app_setup.txt as App Setup saves it: 1 connect_on_startup, 2 send_report, 3 send_report_to,
         // 4 send_report_every, 8 use_audible_sound, 9 send_email, 10 send_email_to, 12 send_email_when_HI_TEMP.
         static void App_Setup(bool report = false, string report_to = "", bool sound = false, bool email = false, string email_to = "")
         {
             File.WriteAllText(@"c:\iTRACE\app_setup.txt", string.Join(";", true, true, report, report_to, 0, "3", "2", "1",
                 sound, email, email_to, false, email, false, false, false, false, "0", false, "") + "\n");
-        }
-
-        /// <summary>Waits until each stand-in answers a read, so the program's Connect_All at start finds it.</summary>
-        static void Answering(params PanelStub[] panels)
-        {
-            foreach (PanelStub p in panels)
-                for (int i = 0; i < 20; i++)
-                    try { using (var c = new MySample.Modbus_Client(p.Address, 502, 1)) c.Read_Bits(2, 0, 1); break; }
-                    catch (Exception) { System.Threading.Thread.Sleep(200); }
         }
 
         static void Until(Func<bool> done, int ms = 10000)
@@ -85,7 +70,6 @@ namespace QuaroBex.Tests
             using (var proface = new PanelStub("127.0.0.42"))
             using (var app = new TestApp("Acme,North,Boilers,Pump1,6,127.0.0.41,502,1,0,1", "Acme,North,Boilers,Pump2,6,127.0.0.42,502,1,0,0"))
             {
-                Answering(canless, proface);
                 App_Setup();
                 app.Start();
                 string log = @"c:\iTRACE\Log\Alarm_Log_0.txt";
@@ -110,7 +94,6 @@ namespace QuaroBex.Tests
             using (var panel = new PanelStub("127.0.0.43"))
             using (var app = new TestApp("Acme,North,Boilers,Pump1,6,127.0.0.43,502,1,0,2"))
             {
-                Answering(panel);
                 App_Setup(email: true, email_to: "crew@plant.example");
                 app.Start();
                 panel.Set("ir 2 85", "di 576 1", "di 2 1");
@@ -128,7 +111,6 @@ namespace QuaroBex.Tests
             using (var panel = new PanelStub("127.0.0.44"))
             using (var app = new TestApp("Acme,North,Boilers,Pump1,6,127.0.0.44,502,1,0,1"))
             {
-                Answering(panel);
                 App_Setup(email: true, email_to: "not an address");
                 app.Start();
                 var seen = TestApp.Modal(() => { panel.Set("di 0 1"); Until(() => Global_Variables.was_circuit_prev_in_alarm_HI_TEMP[0, 0]); TestApp.Pump(1500); });
@@ -144,7 +126,6 @@ namespace QuaroBex.Tests
             using (var panel = new PanelStub("127.0.0.48"))
             using (var app = new TestApp("Acme,North,Boilers,Pump1,6,127.0.0.48,502,1,0,1"))
             {
-                Answering(panel);
                 App_Setup(email: true, email_to: "crew@plant.example");
                 app.Start();
                 var error = TestApp.Modal(() => { panel.Set("di 0 1"); Until(() => !Global_Variables.send_email); TestApp.Pump(1500); });
@@ -161,7 +142,6 @@ namespace QuaroBex.Tests
             using (var app = new TestApp("Acme,North,Boilers,Pump1,2,127.0.0.45,502,1,0,1", "Acme,North,Boilers,Pump2,1,127.0.0.46,502,1,0,3"))
             {
                 canless.Set("ir 1 85", "di 1 1");
-                Answering(canless, form);
                 App_Setup(report: true, report_to: "boss@plant.example");
                 app.Start();
                 Assert.Equal("boss@plant.example|iTRACE report|Panel Name\t Circuit #\t Status\n" +
@@ -175,7 +155,6 @@ namespace QuaroBex.Tests
             using (var panel = new PanelStub("127.0.0.47"))
             using (var app = new TestApp("Acme,North,Boilers,Pump1,6,127.0.0.47,502,1,0,1"))
             {
-                Answering(panel);
                 App_Setup(sound: true);
                 // Console.Beep writes a bell to a terminal only: run the program on one (script).
                 string exe = typeof(Form1).Assembly.Location;

@@ -8,11 +8,8 @@ using Xunit;
 
 namespace QuaroBex.Tests
 {
-    public class PanelDialogTests : IDisposable
+    public class PanelDialogTests
     {
-        // Lets the disposed Form1's window leave the screen before the next test looks for one.
-        public void Dispose() { TestApp.Pump(50); }
-
         const string Setup = @"c:\iTRACE\setup.txt";
         static readonly string[] Panels = {
             "Acme,North,Boilers,Panel1,14,127.0.0.51,502,1,0,0",

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
-using System.Net.Sockets;
 using System.Threading;
 
 namespace QuaroBex.Tests
@@ -59,13 +58,14 @@ namespace QuaroBex.Tests
             process.ErrorDataReceived += (s, e) => { };
             process.BeginOutputReadLine();
             process.BeginErrorReadLine();
+            // Waits for a Modbus answer, so the program finds the panel at its first read.
             for (int i = 0; i < 100; i++)
             {
                 try
                 {
-                    using (var c = new TcpClient()) { c.Connect(Address, 502); return; }
+                    using (var c = new MySample.Modbus_Client(Address, 502, 1)) { c.Read_Bits(2, 0, 1); return; }
                 }
-                catch (SocketException) { Thread.Sleep(100); }
+                catch (Exception) { Thread.Sleep(100); }
             }
             throw new Exception("panel stub did not start on " + Address);
         }

@@ -8,11 +8,8 @@ using Xunit;
 
 namespace QuaroBex.Tests
 {
-    public class PanelTests : IDisposable
+    public class PanelTests
     {
-        // Lets the disposed Form1's window leave the screen before the next test looks for one.
-        public void Dispose() { TestApp.Pump(50); }
-
         const string A = "127.0.0.11", B = "127.0.0.12";
 
         // Starts the window with its once-a-second pass stopped, so only the test's passes run.

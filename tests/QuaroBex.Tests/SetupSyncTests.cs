@@ -6,11 +6,8 @@ using Xunit;
 namespace QuaroBex.Tests
 {
     /// <summary>Setup (Setupbutton) and Sync (button20) against stand-in panels on 127.0.0.21 to 29.</summary>
-    public class SetupSyncTests : System.IDisposable
+    public class SetupSyncTests
     {
-        // Lets the disposed Form1's window leave the screen before the next test looks for one.
-        public void Dispose() { TestApp.Pump(50); }
-
         static string Row(string name, int n, int type) => "Acme,North,Boilers," + name + ",2,127.0.0.2" + n + ",502,1,0," + type;
 
         static T Field<T>(Form f, string name) => (T)f.GetType().GetField(name, TestApp.All).GetValue(f);

@@ -135,6 +135,8 @@ namespace QuaroBex.Tests
                 timer.Tick -= (EventHandler)Delegate.CreateDelegate(typeof(EventHandler), Form, "TimerEventProcessor");
                 Form.FormClosing -= (FormClosingEventHandler)Delegate.CreateDelegate(typeof(FormClosingEventHandler), Form, "Form1_FormClosing");
                 Form.Dispose();
+                // Lets the disposed window leave the screen.
+                Pump(300);
             }
             Environment.CurrentDirectory = old_folder;
             try { Directory.Delete(Folder, true); } catch (IOException) { }
