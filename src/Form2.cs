@@ -65,18 +65,16 @@ namespace QuaroBex
             int device = comboBox1.SelectedIndex;
             if (main_form.system_edit_flag == false)
             {
-                string clash = "";
+                // The clash codes of Replace_item_in_a_list: 1 path, 2 address, 3 slave ID.
+                int clash = 0;
                 if (main_form.Check_if_Same_Panel_already_exist(company, facility, department, name))
-                    clash = "A panel named " + name + " already exists in " + company + " / " + facility + " / " + department + ".";
+                    clash = 1;
                 else if (main_form.Check_if_IPaddress_exist(address))
-                    clash = "IP address " + address + " is already used by another panel.";
+                    clash = 2;
                 else if (main_form.Check_if_Modbus_ID_exist(slave_id))
-                    clash = "Slave ID " + slave_id + " is already used by another panel.";
-                if (clash != "")
-                {
-                    MessageBox.Show(clash, "Appl Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    clash = 3;
+                if (Show_Clash(clash, company, facility, department, name, address, slave_id))
                     return;
-                }
                 int index = main_form.Get_number_of_systems();
                 main_form.AddSystem(new ELBENOR_System(index + 1, company, facility, department, name, loops, address, port, slave_id, group, device));
                 main_form.AddSystem(name);
@@ -87,13 +85,7 @@ namespace QuaroBex
             {
                 int index = main_form.listBox1.SelectedIndex;
                 int answer = main_form.Replace_item_in_a_list(index, company, facility, department, name, loops, address, port, slave_id, group, device);
-                if (answer == 1)
-                    MessageBox.Show("A panel named " + name + " already exists in " + company + " / " + facility + " / " + department + ".", "Appl Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                else if (answer == 2)
-                    MessageBox.Show("IP address " + address + " is already used by another panel.", "Appl Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                else if (answer == 3)
-                    MessageBox.Show("Slave ID " + slave_id + " is already used by another panel.", "Appl Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                if (answer != 0)
+                if (Show_Clash(answer, company, facility, department, name, address, slave_id))
                     return;
                 main_form.Save(Make_Line(index, company, facility, department, name, loops, address, port, slave_id, group, device), index);
                 // Replace_item_in_a_list rebuilds only the tree.
@@ -113,6 +105,22 @@ namespace QuaroBex
             main_form.Clear_Tree_View_Nodes();
             main_form.populateBaseNodes();
             this.DialogResult = DialogResult.OK;
+        }
+
+        // Names the clash (1 path, 2 address, 3 slave ID) in a message; false when there is none.
+        bool Show_Clash(int clash, string company, string facility, string department, string name, string address, string slave_id)
+        {
+            string text;
+            if (clash == 1)
+                text = "A panel named " + name + " already exists in " + company + " / " + facility + " / " + department + ".";
+            else if (clash == 2)
+                text = "IP address " + address + " is already used by another panel.";
+            else if (clash == 3)
+                text = "Slave ID " + slave_id + " is already used by another panel.";
+            else
+                return false;
+            MessageBox.Show(text, "Appl Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            return true;
         }
 
         // One setup.txt line in read()'s field order; the number is the file line.

@@ -16,9 +16,7 @@ namespace QuaroBex.Tests
 
         public MailServer()
         {
-            string root = Path.GetDirectoryName(typeof(MailServer).Assembly.Location);
-            while (!Directory.Exists(Path.Combine(root, "stubs"))) root = Path.GetDirectoryName(root);
-            server = Process.Start(new ProcessStartInfo("/usr/bin/python3", "\"" + Path.Combine(root, "stubs", "smtp_server.py") + "\" " + Folder)
+            server = Process.Start(new ProcessStartInfo("/usr/bin/python3", "\"" + Path.Combine(PanelStub.Stubs(), "smtp_server.py") + "\" " + Folder)
                 { UseShellExecute = false, RedirectStandardOutput = true });
             Assert.StartsWith("listening", server.StandardOutput.ReadLine());
         }

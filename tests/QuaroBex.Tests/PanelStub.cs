@@ -34,12 +34,18 @@ namespace QuaroBex.Tests
             Start();
         }
 
-        public void Start()
+        /// <summary>The checkout's stubs/ folder, found upwards from the test build.</summary>
+        public static string Stubs()
         {
             string dir = AppDomain.CurrentDomain.BaseDirectory;
             while (!File.Exists(Path.Combine(dir, "stubs", "panel.py")))
                 dir = Path.GetDirectoryName(dir.TrimEnd('/'));
-            var info = new ProcessStartInfo("/usr/bin/python3", "-u " + Path.Combine(dir, "stubs", "panel.py") + " " + Address + " " + values_file)
+            return Path.Combine(dir, "stubs");
+        }
+
+        public void Start()
+        {
+            var info = new ProcessStartInfo("/usr/bin/python3", "-u " + Path.Combine(Stubs(), "panel.py") + " " + Address + " " + values_file)
             {
                 UseShellExecute = false,
                 RedirectStandardOutput = true,
