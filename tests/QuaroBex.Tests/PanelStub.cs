@@ -37,7 +37,7 @@ namespace QuaroBex.Tests
         /// <summary>The checkout's stubs/ folder, found upwards from the test build.</summary>
         public static string Stubs()
         {
-            string dir = AppDomain.CurrentDomain.BaseDirectory;
+            string dir = Path.GetDirectoryName(typeof(PanelStub).Assembly.Location);
             while (!File.Exists(Path.Combine(dir, "stubs", "panel.py")))
                 dir = Path.GetDirectoryName(dir.TrimEnd('/'));
             return Path.Combine(dir, "stubs");
