@@ -475,6 +475,8 @@ namespace QuaroBex
                     SmtpServer.Credentials = new System.Net.NetworkCredential("panel.alerts@mailer.example", "<SMTP_PASSWORD>");
                     SmtpServer.DeliveryMethod = SmtpDeliveryMethod.Network;
                     SmtpServer.Send(mail);
+                    SmtpServer.Dispose();
+                    mail.Dispose();
                 }
                 catch (Exception ex)
                 {
@@ -661,6 +663,8 @@ namespace QuaroBex
                     SmtpServer.DeliveryMethod = SmtpDeliveryMethod.Network;
 
                     SmtpServer.Send(mail);
+                    SmtpServer.Dispose();
+                    mail.Dispose();
 
 
 

@@ -26,6 +26,9 @@ namespace QuaroBex
             // One Form2 instance serves the type 0 writes for every panel in this sync.
             Form2 form2 = new Form2(this);
             Global_Variables.transfer_suceed = false;
+            // Set once any connected panel fails a write, so a later panel's success does not
+            // hide it.
+            bool sync_failed = false;
 
             // Runs num_of_systems_to_sync times over index_of_selected_system_to_sync, so the
             // count must not exceed that array's length. A count of zero writes nothing and leaves
@@ -43,14 +46,14 @@ namespace QuaroBex
                 // Check to see if the chosen systems is connected/communication is open 
                 if (Is_Panel_Connected[chosen_sys_index])
                 {
-                    // Reset to true for every connected panel, so after the loop the flag reflects
-                    // the last connected panel processed, not all of them. If no selected panel is
-                    // connected it stays false from line 29.
-                    Global_Variables.transfer_suceed = true;
+                    // True for a connected panel unless an earlier one failed, so after the loop
+                    // the flag reflects every connected panel processed. If no selected panel is
+                    // connected it stays false.
+                    Global_Variables.transfer_suceed = !sync_failed;
                     Device_Type = Get_Device_Type(chosen_sys_index);
 
                     // Only types 0 to 3 have a branch. A connected panel of any other type gets no
-                    // writes but still leaves transfer_suceed true.
+                    // writes and leaves transfer_suceed as the panels before it left it.
                     if (Device_Type == 0)
                     {
                         // Start addresses step by 72, from 0 to 1008; the last block passes 6
@@ -77,8 +80,8 @@ namespace QuaroBex
                         results[16] = form2.Write_Multiple_registers(ip, port, slave_id, num_of_loops, 72, 17, true);
 
                         // Only the type 0 branch reads write results. Types 1, 2 and 3 ignore the
-                        // driver return values, so a connected panel of those types always leaves
-                        // the flag true.
+                        // driver return values, so a connected panel of those types never clears
+                        // the flag.
                         if (Global_Variables.transfer_suceed)
                         {
                             // Any single false among the 17 results marks the transfer as failed
@@ -88,6 +91,7 @@ namespace QuaroBex
                                 if (!results[j])
                                 {
                                     Global_Variables.transfer_suceed = false;
+                                    sync_failed = true;
                                 }
                             }
                         }

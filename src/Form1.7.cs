@@ -6,7 +6,7 @@ namespace QuaroBex
 {
     public partial class Form1 : Form
     {
-        public async void WorkThreadFunction()
+        public void WorkThreadFunction()
         {
             int no_of_panels;
             string Port, IP;
@@ -170,14 +170,14 @@ namespace QuaroBex
                             {
                                 transfer_results[number_of_result] = form2.Write_Multiple_registers(IP, Port, Slave_ID, Num_Of_loops,
                                     (int)Device_Addreses.Profaces_dat_Rules_file_name, 6, true);
-                                Global_Variables.Mapping_Rule_Changed= true;
+                                Global_Variables.Mapping_Rule_Changed= false;
                                 number_of_result++;
                             }
                             if (Global_Variables.Is_Mapping_Enabled[selected_panel_index] && Global_Variables.Out_Mapping_Rule_Changed)
                             {
                                 transfer_results[number_of_result] = form2.Write_Multiple_registers(IP, Port, Slave_ID, Num_Of_loops,
                                     (int)Device_Addreses.Profice_out_Rules_file_name, 6, true);
-                                Global_Variables.Out_Mapping_Rule_Changed = true;
+                                Global_Variables.Out_Mapping_Rule_Changed = false;
                                 number_of_result++;
                             }
 

@@ -15,72 +15,73 @@ namespace QuaroBex
         public void resolution()
         {
             // Scales the form from a 1920x1080 design to the primary screen. Control bounds scale
-            // by the width and height ratios separately, but the fonts below scale by their
-            // product. On 1280x1024, X is 0.667 and Y is about 0.948, so a 12 pt label becomes
-            // about 7.6 pt.
+            // by the width and height ratios separately, and the fonts below by the smaller one,
+            // so the text still fits its label. On 1280x1024, X is 0.667 and Y is about 0.948, so
+            // a 12 pt label becomes 8 pt.
             float Rx = 1920f; //your fixed resolution
             float Ry = 1080f;
             float StaticResX = Screen.PrimaryScreen.Bounds.Width / Rx;
             float StaticResY = Screen.PrimaryScreen.Bounds.Height / Ry;
             SizeF scale = new SizeF(StaticResX, StaticResY);
             this.Scale(scale);
+            float StaticResFont = Math.Min(StaticResX, StaticResY);
             // Each new font is regular Verdana at the scaled size, so the family and style set in
             // the designer are not kept. Each line reads the label's current size, so calling this
             // method twice scales twice.
-            label24.Font = new System.Drawing.Font("Verdana", this.label24.Font.SizeInPoints * StaticResY * StaticResX);
-            label41.Font = new System.Drawing.Font("Verdana", this.label41.Font.SizeInPoints * StaticResY * StaticResX);
-            label39.Font = new System.Drawing.Font("Verdana", this.label39.Font.SizeInPoints * StaticResY * StaticResX);
-            label40.Font = new System.Drawing.Font("Verdana", this.label40.Font.SizeInPoints * StaticResY * StaticResX);
-            Modelabel1.Font = new System.Drawing.Font("Verdana", this.Modelabel1.Font.SizeInPoints * StaticResY * StaticResX);
-            label42.Font = new System.Drawing.Font("Verdana", this.label42.Font.SizeInPoints * StaticResY * StaticResX);
-            label43.Font = new System.Drawing.Font("Verdana", this.label43.Font.SizeInPoints * StaticResY * StaticResX);
-            label25.Font = new System.Drawing.Font("Verdana", this.label25.Font.SizeInPoints * StaticResY * StaticResX);
-            label45.Font = new System.Drawing.Font("Verdana", this.label45.Font.SizeInPoints * StaticResY * StaticResX);
-            label26.Font = new System.Drawing.Font("Verdana", this.label26.Font.SizeInPoints * StaticResY * StaticResX);
-            label27.Font = new System.Drawing.Font("Verdana", this.label27.Font.SizeInPoints * StaticResY * StaticResX);
-            Load1.Font = new System.Drawing.Font("Verdana", this.Load1.Font.SizeInPoints * StaticResY * StaticResX);
-            label47.Font = new System.Drawing.Font("Verdana", this.label47.Font.SizeInPoints * StaticResY * StaticResX);
-            label48.Font = new System.Drawing.Font("Verdana", this.label48.Font.SizeInPoints * StaticResY * StaticResX);
-            label49.Font = new System.Drawing.Font("Verdana", this.label49.Font.SizeInPoints * StaticResY * StaticResX);
-            label50.Font = new System.Drawing.Font("Verdana", this.label50.Font.SizeInPoints * StaticResY * StaticResX);
-            label51.Font = new System.Drawing.Font("Verdana", this.label51.Font.SizeInPoints * StaticResY * StaticResX);
-            label52.Font = new System.Drawing.Font("Verdana", this.label52.Font.SizeInPoints * StaticResY * StaticResX);
-            label53.Font = new System.Drawing.Font("Verdana", this.label53.Font.SizeInPoints * StaticResY * StaticResX);
-            label54.Font = new System.Drawing.Font("Verdana", this.label54.Font.SizeInPoints * StaticResY * StaticResX);
-            label31.Font = new System.Drawing.Font("Verdana", this.label31.Font.SizeInPoints * StaticResY * StaticResX);
-            label30.Font = new System.Drawing.Font("Verdana", this.label30.Font.SizeInPoints * StaticResY * StaticResX);
-            label29.Font = new System.Drawing.Font("Verdana", this.label29.Font.SizeInPoints * StaticResY * StaticResX);
-            label2.Font = new System.Drawing.Font("Verdana", this.label2.Font.SizeInPoints * StaticResY * StaticResX);
-            label12.Font = new System.Drawing.Font("Verdana", this.label12.Font.SizeInPoints * StaticResY * StaticResX);
-            label32.Font = new System.Drawing.Font("Verdana", this.label32.Font.SizeInPoints * StaticResY * StaticResX);
-            label33.Font = new System.Drawing.Font("Verdana", this.label33.Font.SizeInPoints * StaticResY * StaticResX);
-            label34.Font = new System.Drawing.Font("Verdana", this.label34.Font.SizeInPoints * StaticResY * StaticResX);
-            label35.Font = new System.Drawing.Font("Verdana", this.label35.Font.SizeInPoints * StaticResY * StaticResX);
-            label36.Font = new System.Drawing.Font("Verdana", this.label36.Font.SizeInPoints * StaticResY * StaticResX);
-            label38.Font = new System.Drawing.Font("Verdana", this.label38.Font.SizeInPoints * StaticResY * StaticResX);
-            label44.Font = new System.Drawing.Font("Verdana", this.label44.Font.SizeInPoints * StaticResY * StaticResX);
-            label3.Font = new System.Drawing.Font("Verdana", this.label3.Font.SizeInPoints * StaticResY * StaticResX);
-            label13.Font = new System.Drawing.Font("Verdana", this.label13.Font.SizeInPoints * StaticResY * StaticResX);
-            label11.Font = new System.Drawing.Font("Verdana", this.label11.Font.SizeInPoints * StaticResY * StaticResX);
-            label1.Font = new System.Drawing.Font("Verdana", this.label1.Font.SizeInPoints * StaticResY * StaticResX);
-            label7.Font = new System.Drawing.Font("Verdana", this.label7.Font.SizeInPoints * StaticResY * StaticResX);
-            label8.Font = new System.Drawing.Font("Verdana", this.label8.Font.SizeInPoints * StaticResY * StaticResX);
-            label9.Font = new System.Drawing.Font("Verdana", this.label9.Font.SizeInPoints * StaticResY * StaticResX);
-            label4.Font = new System.Drawing.Font("Verdana", this.label4.Font.SizeInPoints * StaticResY * StaticResX);
-            label14.Font = new System.Drawing.Font("Verdana", this.label14.Font.SizeInPoints * StaticResY * StaticResX);
-            label5.Font = new System.Drawing.Font("Verdana", this.label5.Font.SizeInPoints * StaticResY * StaticResX);
-            label6.Font = new System.Drawing.Font("Verdana", this.label6.Font.SizeInPoints * StaticResY * StaticResX);
-            Setpointlabel.Font = new System.Drawing.Font("Verdana", this.Setpointlabel.Font.SizeInPoints * StaticResY * StaticResX);
-            Templabel1.Font = new System.Drawing.Font("Verdana", this.Templabel1.Font.SizeInPoints * StaticResY * StaticResX);
-            label15.Font = new System.Drawing.Font("Verdana", this.label15.Font.SizeInPoints * StaticResY * StaticResX);
-            label16.Font = new System.Drawing.Font("Verdana", this.label16.Font.SizeInPoints * StaticResY * StaticResX);
-            label17.Font = new System.Drawing.Font("Verdana", this.label17.Font.SizeInPoints * StaticResY * StaticResX);
-            label18.Font = new System.Drawing.Font("Verdana", this.label18.Font.SizeInPoints * StaticResY * StaticResX);
-            label20.Font = new System.Drawing.Font("Verdana", this.label20.Font.SizeInPoints * StaticResY * StaticResX);
-            label21.Font = new System.Drawing.Font("Verdana", this.label21.Font.SizeInPoints * StaticResY * StaticResX);
-            label22.Font = new System.Drawing.Font("Verdana", this.label22.Font.SizeInPoints * StaticResY * StaticResX);
-            label23.Font = new System.Drawing.Font("Verdana", this.label23.Font.SizeInPoints * StaticResY * StaticResX);
-            TempValLabel1.Font = new System.Drawing.Font("Verdana", this.TempValLabel1.Font.SizeInPoints * StaticResY * StaticResX);
+            label24.Font = new System.Drawing.Font("Verdana", this.label24.Font.SizeInPoints * StaticResFont);
+            label41.Font = new System.Drawing.Font("Verdana", this.label41.Font.SizeInPoints * StaticResFont);
+            label39.Font = new System.Drawing.Font("Verdana", this.label39.Font.SizeInPoints * StaticResFont);
+            label40.Font = new System.Drawing.Font("Verdana", this.label40.Font.SizeInPoints * StaticResFont);
+            Modelabel1.Font = new System.Drawing.Font("Verdana", this.Modelabel1.Font.SizeInPoints * StaticResFont);
+            label42.Font = new System.Drawing.Font("Verdana", this.label42.Font.SizeInPoints * StaticResFont);
+            label43.Font = new System.Drawing.Font("Verdana", this.label43.Font.SizeInPoints * StaticResFont);
+            label25.Font = new System.Drawing.Font("Verdana", this.label25.Font.SizeInPoints * StaticResFont);
+            label45.Font = new System.Drawing.Font("Verdana", this.label45.Font.SizeInPoints * StaticResFont);
+            label26.Font = new System.Drawing.Font("Verdana", this.label26.Font.SizeInPoints * StaticResFont);
+            label27.Font = new System.Drawing.Font("Verdana", this.label27.Font.SizeInPoints * StaticResFont);
+            Load1.Font = new System.Drawing.Font("Verdana", this.Load1.Font.SizeInPoints * StaticResFont);
+            label47.Font = new System.Drawing.Font("Verdana", this.label47.Font.SizeInPoints * StaticResFont);
+            label48.Font = new System.Drawing.Font("Verdana", this.label48.Font.SizeInPoints * StaticResFont);
+            label49.Font = new System.Drawing.Font("Verdana", this.label49.Font.SizeInPoints * StaticResFont);
+            label50.Font = new System.Drawing.Font("Verdana", this.label50.Font.SizeInPoints * StaticResFont);
+            label51.Font = new System.Drawing.Font("Verdana", this.label51.Font.SizeInPoints * StaticResFont);
+            label52.Font = new System.Drawing.Font("Verdana", this.label52.Font.SizeInPoints * StaticResFont);
+            label53.Font = new System.Drawing.Font("Verdana", this.label53.Font.SizeInPoints * StaticResFont);
+            label54.Font = new System.Drawing.Font("Verdana", this.label54.Font.SizeInPoints * StaticResFont);
+            label31.Font = new System.Drawing.Font("Verdana", this.label31.Font.SizeInPoints * StaticResFont);
+            label30.Font = new System.Drawing.Font("Verdana", this.label30.Font.SizeInPoints * StaticResFont);
+            label29.Font = new System.Drawing.Font("Verdana", this.label29.Font.SizeInPoints * StaticResFont);
+            label2.Font = new System.Drawing.Font("Verdana", this.label2.Font.SizeInPoints * StaticResFont);
+            label12.Font = new System.Drawing.Font("Verdana", this.label12.Font.SizeInPoints * StaticResFont);
+            label32.Font = new System.Drawing.Font("Verdana", this.label32.Font.SizeInPoints * StaticResFont);
+            label33.Font = new System.Drawing.Font("Verdana", this.label33.Font.SizeInPoints * StaticResFont);
+            label34.Font = new System.Drawing.Font("Verdana", this.label34.Font.SizeInPoints * StaticResFont);
+            label35.Font = new System.Drawing.Font("Verdana", this.label35.Font.SizeInPoints * StaticResFont);
+            label36.Font = new System.Drawing.Font("Verdana", this.label36.Font.SizeInPoints * StaticResFont);
+            label38.Font = new System.Drawing.Font("Verdana", this.label38.Font.SizeInPoints * StaticResFont);
+            label44.Font = new System.Drawing.Font("Verdana", this.label44.Font.SizeInPoints * StaticResFont);
+            label3.Font = new System.Drawing.Font("Verdana", this.label3.Font.SizeInPoints * StaticResFont);
+            label13.Font = new System.Drawing.Font("Verdana", this.label13.Font.SizeInPoints * StaticResFont);
+            label11.Font = new System.Drawing.Font("Verdana", this.label11.Font.SizeInPoints * StaticResFont);
+            label1.Font = new System.Drawing.Font("Verdana", this.label1.Font.SizeInPoints * StaticResFont);
+            label7.Font = new System.Drawing.Font("Verdana", this.label7.Font.SizeInPoints * StaticResFont);
+            label8.Font = new System.Drawing.Font("Verdana", this.label8.Font.SizeInPoints * StaticResFont);
+            label9.Font = new System.Drawing.Font("Verdana", this.label9.Font.SizeInPoints * StaticResFont);
+            label4.Font = new System.Drawing.Font("Verdana", this.label4.Font.SizeInPoints * StaticResFont);
+            label14.Font = new System.Drawing.Font("Verdana", this.label14.Font.SizeInPoints * StaticResFont);
+            label5.Font = new System.Drawing.Font("Verdana", this.label5.Font.SizeInPoints * StaticResFont);
+            label6.Font = new System.Drawing.Font("Verdana", this.label6.Font.SizeInPoints * StaticResFont);
+            Setpointlabel.Font = new System.Drawing.Font("Verdana", this.Setpointlabel.Font.SizeInPoints * StaticResFont);
+            Templabel1.Font = new System.Drawing.Font("Verdana", this.Templabel1.Font.SizeInPoints * StaticResFont);
+            label15.Font = new System.Drawing.Font("Verdana", this.label15.Font.SizeInPoints * StaticResFont);
+            label16.Font = new System.Drawing.Font("Verdana", this.label16.Font.SizeInPoints * StaticResFont);
+            label17.Font = new System.Drawing.Font("Verdana", this.label17.Font.SizeInPoints * StaticResFont);
+            label18.Font = new System.Drawing.Font("Verdana", this.label18.Font.SizeInPoints * StaticResFont);
+            label20.Font = new System.Drawing.Font("Verdana", this.label20.Font.SizeInPoints * StaticResFont);
+            label21.Font = new System.Drawing.Font("Verdana", this.label21.Font.SizeInPoints * StaticResFont);
+            label22.Font = new System.Drawing.Font("Verdana", this.label22.Font.SizeInPoints * StaticResFont);
+            label23.Font = new System.Drawing.Font("Verdana", this.label23.Font.SizeInPoints * StaticResFont);
+            TempValLabel1.Font = new System.Drawing.Font("Verdana", this.TempValLabel1.Font.SizeInPoints * StaticResFont);
         }
         public bool Check_if_Facility_node_exist(string company, string facility)
         {
@@ -1167,6 +1168,7 @@ namespace QuaroBex
                 myForm.Show_Progress_bar();
             }
             myForm.ShowDialog();
+            myForm.Dispose();
         }
     }
 }

@@ -189,7 +189,7 @@ namespace QuaroBex
 
     private void Stop_Background_Worker()
     {
-      if (!this.backgroundWorker1.IsBusy)
+      if (this.backgroundWorker1.IsBusy)
       {
         this.backgroundWorker1.CancelAsync();
       }
@@ -398,7 +398,7 @@ namespace QuaroBex
     /// only on the pass where an error first appears, while the was_..._prev flag is still false.
     /// When the error clears, both flags reset, so the next occurrence is logged again.
     /// </summary>
-    private async void Should_we_send_an_email()
+    private void Should_we_send_an_email()
     {
       int s, var1a, a = 0;
       string email_message_str = "";

@@ -10,8 +10,8 @@ namespace QuaroBex
         /// <summary>
         /// Downloads ftp://&lt;selected panel address&gt;/&lt;name&gt;.dat anonymously to c:\iTRACE\&lt;name&gt;.dat,
         /// name being the Transferring_Files_Table member. The file is written only once the whole
-        /// download has arrived, so a failure leaves the old file; nothing is thrown, as the
-        /// monitoring pass that calls this is async void.
+        /// download has arrived, so a failure leaves the old file; nothing is thrown, as that
+        /// would end the monitoring pass that calls this.
         /// </summary>
         public void Get_setup_file(int file)
         {

@@ -72,10 +72,17 @@ namespace QuaroBex.Tests
                 app.Start();
                 string log = @"c:\iTRACE\Log\Alarm_Log_0.txt";
                 Func<int> lines = () => File.Exists(log) ? File.ReadAllLines(log).Length : 0;
+                // A log that can't be written ends the worker's pass with that error, not the
+                // program; the rise is logged once it can be.
+                Directory.CreateDirectory(log);
                 canless.Set("di 2 1");
                 proface.Set("di 2 1");
+                Assert.IsType<UnauthorizedAccessException>(app.WorkerError(() => { Until(() => Global_Variables.is_circuit_in_alarm_HI_TEMP[0, 2]); TestApp.Pump(2000); }));
+                Assert.False(Global_Variables.was_circuit_prev_in_alarm_HI_TEMP[0, 2]);
+                Directory.Delete(log);
                 Until(() => lines() == 1 && Global_Variables.was_circuit_prev_in_alarm_HI_TEMP[1, 2]);
-                TestApp.Pump(2000);
+                // The worker's passes end without a box.
+                Assert.Empty(TestApp.Modal(() => TestApp.Pump(2000)));
                 Assert.Matches(@"^HI TEMP 3, {14}Pump1, {13}\d{4}-\d\d-\d\d \d\d:\d\d:\d\d", File.ReadAllLines(log).Single());
                 canless.Set("di 2 0");
                 Until(() => !Global_Variables.was_circuit_prev_in_alarm_HI_TEMP[0, 2]);

@@ -143,10 +143,15 @@ namespace QuaroBex.Tests
                     f.Is_Panel_Connected[0] = true;
                     f.selected_panel_index = 1;
                     Fill(1);
+                    Global_Variables.Is_Mapping_Enabled[1] = Global_Variables.Mapping_Rule_Changed = Global_Variables.Out_Mapping_Rule_Changed = true;
                     Global_Variables.send_data_flag = true;
                     app.Pass();
                     Assert.True(Global_Variables.transfer_complete && Global_Variables.transfer_suceed);
                     Assert.Equal(new[] { 101, 1000, 1 }, at[type].Select(r => panel.Holds("hr", r)));
+                    // A Proface send notices each changed rules file once, then clears its flag.
+                    if (type == 0)
+                        Assert.Equal(new object[] { 1, 1, false, false }, new object[] { panel.Holds("hr", 1012), panel.Holds("hr", 1013),
+                            Global_Variables.Mapping_Rule_Changed, Global_Variables.Out_Mapping_Rule_Changed });
 
                     int[,] before = (int[,])Global_Variables.Lo_Load_Setpoint.Clone();
                     bool[,] trip = (bool[,])Global_Variables.Is_Trip_On.Clone();
@@ -173,6 +178,17 @@ namespace QuaroBex.Tests
                         Assert.True(Global_Variables.transfer_complete);
                         Assert.False(Global_Variables.transfer_suceed);
                     }
+                    if (type == 1)
+                    {
+                        // A negative setting, which a Canless register can't hold, ends the worker's
+                        // pass with that error, and not the program.
+                        Global_Variables.Lo_Temp_Setpoint[1, 0] = -5;
+                        Global_Variables.send_data_flag = true;
+                        Global_Variables.transfer_complete = false;
+                        var worker = app.Get<System.ComponentModel.BackgroundWorker>("backgroundWorker1");
+                        Assert.IsType<OverflowException>(app.WorkerError(() => { app.Call("Start_Background_Worker"); while (worker.IsBusy) TestApp.Pump(50); }));
+                        Assert.False(Global_Variables.transfer_complete || Global_Variables.send_data_flag);
+                    }
                 }
             }
         }
@@ -185,13 +201,16 @@ namespace QuaroBex.Tests
             try
             {
                 using (var app = new TestApp(new[] { Row("Source", A, 0) }.Concat(addresses.Select((a, t) => Row("T" + t, a, t)))
-                    .Concat(new[] { Row("Off", "127.0.0.15", 0) }).ToArray()))
+                    .Concat(new[] { Row("Off", "127.0.0.15", 0), Row("Silent", "127.0.0.16", 0) }).ToArray()))
                 {
                     Form1 f = Start(app);
                     for (int i = 0; i < 5; i++) f.Is_Panel_Connected[i] = true;
+                    // Marked connected but not answering: its failed writes come first and must stand.
+                    f.Is_Panel_Connected[6] = true;
                     Fill(0);
-                    Global_Variables.num_of_systems_to_sync = 5;
-                    for (int i = 0; i < 5; i++) Global_Variables.index_of_selected_system_to_sync[i] = i + 1;
+                    Global_Variables.num_of_systems_to_sync = 6;
+                    Global_Variables.index_of_selected_system_to_sync[0] = 6;
+                    for (int i = 1; i < 6; i++) Global_Variables.index_of_selected_system_to_sync[i] = i;
                     Global_Variables.Sync_systems_flag = true;
                     var seen = TestApp.Modal(() => app.Pass());
                     Assert.Equal(new[] { "Appl Error: Unable to connect to Off. Please open a connection to this system first." }, seen);
@@ -200,7 +219,7 @@ namespace QuaroBex.Tests
                     Assert.Equal(new[] { 100, 700, 300, 1000, 1000 }, new[] { 2, 10, 13, 26, 31 }.Select(r => panels[1].Holds("hr", r)));
                     Assert.Equal(new[] { 100, 700, 1000 }, new[] { 72, 1301 + 71, 1589 }.Select(r => panels[2].Holds("hr", r)));
                     Assert.Equal(new[] { 100, 1000 }, new[] { 12, 269 + 11 }.Select(r => panels[3].Holds("hr", r)));
-                    Assert.True(Global_Variables.transfer_suceed);
+                    Assert.False(Global_Variables.transfer_suceed);
                 }
             }
             finally

@@ -41,11 +41,14 @@ namespace QuaroBex.Tests
                     for (int t = 0; t < 4; t++)
                     {
                         f.listBox1.SelectedIndex = t;
-                        DataGridView grid = null;
-                        TestApp.Modal(() => app.Get<Button>("Setupbutton").PerformClick(), DialogResult.OK,
-                            form => { grid = Field<DataGridView>(form, "dataGridView1"); form.Close(); });
-                        Assert.Equal(new object[] { 2, 101 + t, 55 + t, false, true },
-                            new[] { grid.Rows.Count, grid[1, 0].Value, grid[7, 1].Value, grid[13, 0].Value, grid[13, 1].Value });
+                        object[] shown = null;
+                        TestApp.Modal(() => app.Get<Button>("Setupbutton").PerformClick(), DialogResult.OK, form =>
+                        {
+                            var grid = Field<DataGridView>(form, "dataGridView1");
+                            shown = new[] { grid.Rows.Count, grid[1, 0].Value, grid[7, 1].Value, grid[13, 0].Value, grid[13, 1].Value };
+                            form.Close();
+                        });
+                        Assert.Equal(new object[] { 2, 101 + t, 55 + t, false, true }, shown);
                     }
                 }
             }

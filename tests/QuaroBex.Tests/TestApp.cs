@@ -112,6 +112,18 @@ namespace QuaroBex.Tests
             return seen;
         }
 
+        /// <summary>Runs during and returns the first error that a pass of the window's background worker ended with, or null.</summary>
+        public Exception WorkerError(Action during)
+        {
+            var worker = Get<System.ComponentModel.BackgroundWorker>("backgroundWorker1");
+            Exception seen = null;
+            System.ComponentModel.RunWorkerCompletedEventHandler done = (s, e) => seen = seen ?? e.Error;
+            worker.RunWorkerCompleted += done;
+            try { during(); }
+            finally { worker.RunWorkerCompleted -= done; }
+            return seen;
+        }
+
         public static void ResetGlobals()
         {
             foreach (FieldInfo f in typeof(Global_Variables).GetFields(BindingFlags.Public | BindingFlags.Static))
