@@ -148,6 +148,9 @@ namespace QuaroBex.Tests
                     app.Pass();
                     Assert.True(Global_Variables.transfer_complete && Global_Variables.transfer_suceed);
                     Assert.Equal(new[] { 101, 1000, 1 }, at[type].Select(r => panel.Holds("hr", r)));
+                    // Canless channel A's Hi load register gets loop 0.
+                    if (type == 1)
+                        Assert.Equal(900, panel.Holds("hr", 27));
                     // A Proface send notices each changed rules file once, then clears its flag.
                     if (type == 0)
                         Assert.Equal(new object[] { 1, 1, false, false }, new object[] { panel.Holds("hr", 1012), panel.Holds("hr", 1013),
@@ -208,6 +211,8 @@ namespace QuaroBex.Tests
                     // Marked connected but not answering: its failed writes come first and must stand.
                     f.Is_Panel_Connected[6] = true;
                     Fill(0);
+                    // The source reads as in manual, so its default demand is what Canless gets.
+                    panels[0].Set("di 504 1");
                     Global_Variables.num_of_systems_to_sync = 6;
                     Global_Variables.index_of_selected_system_to_sync[0] = 6;
                     for (int i = 1; i < 6; i++) Global_Variables.index_of_selected_system_to_sync[i] = i;
@@ -216,8 +221,8 @@ namespace QuaroBex.Tests
                     Assert.Equal(new[] { "Appl Error: Unable to connect to Off. Please open a connection to this system first." }, seen);
                     // Every loop gets loop 0's set point (100) and Lo load setpoint (1000).
                     Assert.Equal(new[] { 100, 1000 }, new[] { panels[0].Holds("hr", 7), panels[0].Holds("hr", 655) });
-                    Assert.Equal(new[] { 100, 700, 300, 1000, 1000 }, new[] { 2, 10, 13, 26, 31 }.Select(r => panels[1].Holds("hr", r)));
-                    Assert.Equal(new[] { 100, 700, 1000 }, new[] { 72, 1301 + 71, 1589 }.Select(r => panels[2].Holds("hr", r)));
+                    Assert.Equal(new[] { 100, 200, 200, 700, 300, 1000, 1000 }, new[] { 2, 7, 8, 10, 13, 26, 31 }.Select(r => panels[1].Holds("hr", r)));
+                    Assert.Equal(new[] { 100, 0, 700, 1000 }, new[] { 72, 1081 + 5, 1301 + 71, 1589 }.Select(r => panels[2].Holds("hr", r)));
                     Assert.Equal(new[] { 100, 1000 }, new[] { 12, 269 + 11 }.Select(r => panels[3].Holds("hr", r)));
                     Assert.False(Global_Variables.transfer_suceed);
                 }
