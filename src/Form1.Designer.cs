@@ -85,31 +85,31 @@ namespace QuaroBex
             this.label39 = new System.Windows.Forms.Label();
             this.label41 = new System.Windows.Forms.Label();
             this.panel7 = new System.Windows.Forms.Panel();
-            this.button7 = new System.Windows.Forms.Button();
-            this.button8 = new System.Windows.Forms.Button();
-            this.button3 = new System.Windows.Forms.Button();
-            this.button4 = new System.Windows.Forms.Button();
+            this.LogInbutton = new System.Windows.Forms.Button();
+            this.LogOffbutton = new System.Windows.Forms.Button();
+            this.AddSystembutton = new System.Windows.Forms.Button();
+            this.EditSystembutton = new System.Windows.Forms.Button();
             this.Setupbutton = new System.Windows.Forms.Button();
             this.Faultsbutton = new System.Windows.Forms.Button();
             this.Logsbutton = new System.Windows.Forms.Button();
             this.Commsbutton = new System.Windows.Forms.Button();
             this.Resetbutton = new System.Windows.Forms.Button();
-            this.button19 = new System.Windows.Forms.Button();
-            this.button20 = new System.Windows.Forms.Button();
-            this.button21 = new System.Windows.Forms.Button();
+            this.AppSetupbutton = new System.Windows.Forms.Button();
+            this.Syncbutton = new System.Windows.Forms.Button();
+            this.ConnectAllbutton = new System.Windows.Forms.Button();
             this.Mainbutton = new System.Windows.Forms.Button();
-            this.button1 = new System.Windows.Forms.Button();
-            this.button2 = new System.Windows.Forms.Button();
-            this.button9 = new System.Windows.Forms.Button();
-            this.button10 = new System.Windows.Forms.Button();
-            this.button11 = new System.Windows.Forms.Button();
-            this.button12 = new System.Windows.Forms.Button();
-            this.button17 = new System.Windows.Forms.Button();
-            this.button18 = new System.Windows.Forms.Button();
-            this.button15 = new System.Windows.Forms.Button();
-            this.button16 = new System.Windows.Forms.Button();
-            this.button13 = new System.Windows.Forms.Button();
-            this.button14 = new System.Windows.Forms.Button();
+            this.Page1button = new System.Windows.Forms.Button();
+            this.Page2button = new System.Windows.Forms.Button();
+            this.Page3button = new System.Windows.Forms.Button();
+            this.Page4button = new System.Windows.Forms.Button();
+            this.Page5button = new System.Windows.Forms.Button();
+            this.Page6button = new System.Windows.Forms.Button();
+            this.Page7button = new System.Windows.Forms.Button();
+            this.Page8button = new System.Windows.Forms.Button();
+            this.Page9button = new System.Windows.Forms.Button();
+            this.Page10button = new System.Windows.Forms.Button();
+            this.Page11button = new System.Windows.Forms.Button();
+            this.Page12button = new System.Windows.Forms.Button();
             this.Leftbutton = new System.Windows.Forms.Button();
             this.Rightbutton = new System.Windows.Forms.Button();
             this.label55 = new System.Windows.Forms.Label();
@@ -117,8 +117,8 @@ namespace QuaroBex
             this.label57 = new System.Windows.Forms.Label();
             this.label58 = new System.Windows.Forms.Label();
             this.label59 = new System.Windows.Forms.Label();
-            this.button5 = new System.Windows.Forms.Button();
-            this.button6 = new System.Windows.Forms.Button();
+            this.Expandbutton = new System.Windows.Forms.Button();
+            this.Collapsebutton = new System.Windows.Forms.Button();
             this.treeView1 = new System.Windows.Forms.TreeView();
             this.listBox1 = new System.Windows.Forms.ListBox();
             this.pictureBox1 = new System.Windows.Forms.PictureBox();
@@ -876,67 +876,67 @@ namespace QuaroBex
             // 
             // panel7
             // 
-            this.panel7.Controls.Add(this.button7);
-            this.panel7.Controls.Add(this.button8);
-            this.panel7.Controls.Add(this.button3);
-            this.panel7.Controls.Add(this.button4);
+            this.panel7.Controls.Add(this.LogInbutton);
+            this.panel7.Controls.Add(this.LogOffbutton);
+            this.panel7.Controls.Add(this.AddSystembutton);
+            this.panel7.Controls.Add(this.EditSystembutton);
             this.panel7.Controls.Add(this.Setupbutton);
             this.panel7.Controls.Add(this.Faultsbutton);
             this.panel7.Controls.Add(this.Logsbutton);
             this.panel7.Controls.Add(this.Commsbutton);
             this.panel7.Controls.Add(this.Resetbutton);
-            this.panel7.Controls.Add(this.button19);
-            this.panel7.Controls.Add(this.button20);
-            this.panel7.Controls.Add(this.button21);
+            this.panel7.Controls.Add(this.AppSetupbutton);
+            this.panel7.Controls.Add(this.Syncbutton);
+            this.panel7.Controls.Add(this.ConnectAllbutton);
             this.panel7.Controls.Add(this.Mainbutton);
             this.panel7.Location = new System.Drawing.Point(1540, 60);
             this.panel7.Name = "panel7";
             this.panel7.Size = new System.Drawing.Size(360, 750);
             this.panel7.TabIndex = 73;
             // 
-            // button7
+            // LogInbutton
             // 
-            this.button7.Font = new System.Drawing.Font("Verdana", 11F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.button7.Location = new System.Drawing.Point(5, 5);
-            this.button7.Name = "button7";
-            this.button7.Size = new System.Drawing.Size(170, 50);
-            this.button7.TabIndex = 74;
-            this.button7.Text = "Log In";
-            this.button7.UseVisualStyleBackColor = true;
-            this.button7.Click += new System.EventHandler(this.button7_Click);
+            this.LogInbutton.Font = new System.Drawing.Font("Verdana", 11F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.LogInbutton.Location = new System.Drawing.Point(5, 5);
+            this.LogInbutton.Name = "LogInbutton";
+            this.LogInbutton.Size = new System.Drawing.Size(170, 50);
+            this.LogInbutton.TabIndex = 74;
+            this.LogInbutton.Text = "Log In";
+            this.LogInbutton.UseVisualStyleBackColor = true;
+            this.LogInbutton.Click += new System.EventHandler(this.LogInbutton_Click);
             // 
-            // button8
+            // LogOffbutton
             // 
-            this.button8.Font = new System.Drawing.Font("Verdana", 11F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.button8.Location = new System.Drawing.Point(185, 5);
-            this.button8.Name = "button8";
-            this.button8.Size = new System.Drawing.Size(170, 50);
-            this.button8.TabIndex = 75;
-            this.button8.Text = "Log Off";
-            this.button8.UseVisualStyleBackColor = true;
-            this.button8.Click += new System.EventHandler(this.button8_Click);
+            this.LogOffbutton.Font = new System.Drawing.Font("Verdana", 11F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.LogOffbutton.Location = new System.Drawing.Point(185, 5);
+            this.LogOffbutton.Name = "LogOffbutton";
+            this.LogOffbutton.Size = new System.Drawing.Size(170, 50);
+            this.LogOffbutton.TabIndex = 75;
+            this.LogOffbutton.Text = "Log Off";
+            this.LogOffbutton.UseVisualStyleBackColor = true;
+            this.LogOffbutton.Click += new System.EventHandler(this.LogOffbutton_Click);
             // 
-            // button3
+            // AddSystembutton
             // 
-            this.button3.Font = new System.Drawing.Font("Verdana", 11F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.button3.Location = new System.Drawing.Point(5, 65);
-            this.button3.Name = "button3";
-            this.button3.Size = new System.Drawing.Size(170, 50);
-            this.button3.TabIndex = 76;
-            this.button3.Text = "Add System";
-            this.button3.UseVisualStyleBackColor = true;
-            this.button3.Click += new System.EventHandler(this.button3_Click);
+            this.AddSystembutton.Font = new System.Drawing.Font("Verdana", 11F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.AddSystembutton.Location = new System.Drawing.Point(5, 65);
+            this.AddSystembutton.Name = "AddSystembutton";
+            this.AddSystembutton.Size = new System.Drawing.Size(170, 50);
+            this.AddSystembutton.TabIndex = 76;
+            this.AddSystembutton.Text = "Add System";
+            this.AddSystembutton.UseVisualStyleBackColor = true;
+            this.AddSystembutton.Click += new System.EventHandler(this.AddSystembutton_Click);
             // 
-            // button4
+            // EditSystembutton
             // 
-            this.button4.Font = new System.Drawing.Font("Verdana", 11F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.button4.Location = new System.Drawing.Point(185, 65);
-            this.button4.Name = "button4";
-            this.button4.Size = new System.Drawing.Size(170, 50);
-            this.button4.TabIndex = 77;
-            this.button4.Text = "Edit System";
-            this.button4.UseVisualStyleBackColor = true;
-            this.button4.Click += new System.EventHandler(this.button4_Click);
+            this.EditSystembutton.Font = new System.Drawing.Font("Verdana", 11F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.EditSystembutton.Location = new System.Drawing.Point(185, 65);
+            this.EditSystembutton.Name = "EditSystembutton";
+            this.EditSystembutton.Size = new System.Drawing.Size(170, 50);
+            this.EditSystembutton.TabIndex = 77;
+            this.EditSystembutton.Text = "Edit System";
+            this.EditSystembutton.UseVisualStyleBackColor = true;
+            this.EditSystembutton.Click += new System.EventHandler(this.EditSystembutton_Click);
             // 
             // Setupbutton
             // 
@@ -993,38 +993,38 @@ namespace QuaroBex
             this.Resetbutton.UseVisualStyleBackColor = true;
             this.Resetbutton.Click += new System.EventHandler(this.Resetbutton_Click);
             // 
-            // button19
+            // AppSetupbutton
             // 
-            this.button19.Font = new System.Drawing.Font("Verdana", 11F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.button19.Location = new System.Drawing.Point(185, 245);
-            this.button19.Name = "button19";
-            this.button19.Size = new System.Drawing.Size(170, 50);
-            this.button19.TabIndex = 83;
-            this.button19.Text = "App Setup";
-            this.button19.UseVisualStyleBackColor = true;
-            this.button19.Click += new System.EventHandler(this.button19_Click);
+            this.AppSetupbutton.Font = new System.Drawing.Font("Verdana", 11F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.AppSetupbutton.Location = new System.Drawing.Point(185, 245);
+            this.AppSetupbutton.Name = "AppSetupbutton";
+            this.AppSetupbutton.Size = new System.Drawing.Size(170, 50);
+            this.AppSetupbutton.TabIndex = 83;
+            this.AppSetupbutton.Text = "App Setup";
+            this.AppSetupbutton.UseVisualStyleBackColor = true;
+            this.AppSetupbutton.Click += new System.EventHandler(this.AppSetupbutton_Click);
             // 
-            // button20
+            // Syncbutton
             // 
-            this.button20.Font = new System.Drawing.Font("Verdana", 11F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.button20.Location = new System.Drawing.Point(5, 305);
-            this.button20.Name = "button20";
-            this.button20.Size = new System.Drawing.Size(170, 50);
-            this.button20.TabIndex = 84;
-            this.button20.Text = "Sync";
-            this.button20.UseVisualStyleBackColor = true;
-            this.button20.Click += new System.EventHandler(this.button20_Click);
+            this.Syncbutton.Font = new System.Drawing.Font("Verdana", 11F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.Syncbutton.Location = new System.Drawing.Point(5, 305);
+            this.Syncbutton.Name = "Syncbutton";
+            this.Syncbutton.Size = new System.Drawing.Size(170, 50);
+            this.Syncbutton.TabIndex = 84;
+            this.Syncbutton.Text = "Sync";
+            this.Syncbutton.UseVisualStyleBackColor = true;
+            this.Syncbutton.Click += new System.EventHandler(this.Syncbutton_Click);
             // 
-            // button21
+            // ConnectAllbutton
             // 
-            this.button21.Font = new System.Drawing.Font("Verdana", 11F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.button21.Location = new System.Drawing.Point(185, 305);
-            this.button21.Name = "button21";
-            this.button21.Size = new System.Drawing.Size(170, 50);
-            this.button21.TabIndex = 85;
-            this.button21.Text = "Connect All";
-            this.button21.UseVisualStyleBackColor = true;
-            this.button21.Click += new System.EventHandler(this.button21_Click);
+            this.ConnectAllbutton.Font = new System.Drawing.Font("Verdana", 11F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.ConnectAllbutton.Location = new System.Drawing.Point(185, 305);
+            this.ConnectAllbutton.Name = "ConnectAllbutton";
+            this.ConnectAllbutton.Size = new System.Drawing.Size(170, 50);
+            this.ConnectAllbutton.TabIndex = 85;
+            this.ConnectAllbutton.Text = "Connect All";
+            this.ConnectAllbutton.UseVisualStyleBackColor = true;
+            this.ConnectAllbutton.Click += new System.EventHandler(this.ConnectAllbutton_Click);
             // 
             // Mainbutton
             // 
@@ -1047,149 +1047,149 @@ namespace QuaroBex
             this.Leftbutton.UseVisualStyleBackColor = true;
             this.Leftbutton.Click += new System.EventHandler(this.Leftbutton_Click);
             // 
-            // button1
+            // Page1button
             // 
-            this.button1.BackColor = System.Drawing.Color.Lime;
-            this.button1.Font = new System.Drawing.Font("Verdana", 10F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.button1.Location = new System.Drawing.Point(490, 825);
-            this.button1.Name = "button1";
-            this.button1.Size = new System.Drawing.Size(72, 40);
-            this.button1.TabIndex = 88;
-            this.button1.Text = "1-6";
-            this.button1.UseVisualStyleBackColor = false;
-            this.button1.Click += new System.EventHandler(this.button1_Click);
+            this.Page1button.BackColor = System.Drawing.Color.Lime;
+            this.Page1button.Font = new System.Drawing.Font("Verdana", 10F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.Page1button.Location = new System.Drawing.Point(490, 825);
+            this.Page1button.Name = "Page1button";
+            this.Page1button.Size = new System.Drawing.Size(72, 40);
+            this.Page1button.TabIndex = 88;
+            this.Page1button.Text = "1-6";
+            this.Page1button.UseVisualStyleBackColor = false;
+            this.Page1button.Click += new System.EventHandler(this.Page1button_Click);
             // 
-            // button2
+            // Page2button
             // 
-            this.button2.BackColor = System.Drawing.Color.Lime;
-            this.button2.Font = new System.Drawing.Font("Verdana", 10F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.button2.Location = new System.Drawing.Point(566, 825);
-            this.button2.Name = "button2";
-            this.button2.Size = new System.Drawing.Size(72, 40);
-            this.button2.TabIndex = 89;
-            this.button2.Text = "7-12";
-            this.button2.UseVisualStyleBackColor = false;
-            this.button2.Click += new System.EventHandler(this.button2_Click);
+            this.Page2button.BackColor = System.Drawing.Color.Lime;
+            this.Page2button.Font = new System.Drawing.Font("Verdana", 10F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.Page2button.Location = new System.Drawing.Point(566, 825);
+            this.Page2button.Name = "Page2button";
+            this.Page2button.Size = new System.Drawing.Size(72, 40);
+            this.Page2button.TabIndex = 89;
+            this.Page2button.Text = "7-12";
+            this.Page2button.UseVisualStyleBackColor = false;
+            this.Page2button.Click += new System.EventHandler(this.Page2button_Click);
             // 
-            // button9
+            // Page3button
             // 
-            this.button9.BackColor = System.Drawing.Color.Lime;
-            this.button9.Font = new System.Drawing.Font("Verdana", 10F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.button9.Location = new System.Drawing.Point(642, 825);
-            this.button9.Name = "button9";
-            this.button9.Size = new System.Drawing.Size(72, 40);
-            this.button9.TabIndex = 90;
-            this.button9.Text = "13-18";
-            this.button9.UseVisualStyleBackColor = false;
-            this.button9.Click += new System.EventHandler(this.button9_Click);
+            this.Page3button.BackColor = System.Drawing.Color.Lime;
+            this.Page3button.Font = new System.Drawing.Font("Verdana", 10F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.Page3button.Location = new System.Drawing.Point(642, 825);
+            this.Page3button.Name = "Page3button";
+            this.Page3button.Size = new System.Drawing.Size(72, 40);
+            this.Page3button.TabIndex = 90;
+            this.Page3button.Text = "13-18";
+            this.Page3button.UseVisualStyleBackColor = false;
+            this.Page3button.Click += new System.EventHandler(this.Page3button_Click);
             // 
-            // button10
+            // Page4button
             // 
-            this.button10.BackColor = System.Drawing.Color.Lime;
-            this.button10.Font = new System.Drawing.Font("Verdana", 10F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.button10.Location = new System.Drawing.Point(718, 825);
-            this.button10.Name = "button10";
-            this.button10.Size = new System.Drawing.Size(72, 40);
-            this.button10.TabIndex = 91;
-            this.button10.Text = "19-24";
-            this.button10.UseVisualStyleBackColor = false;
-            this.button10.Click += new System.EventHandler(this.button10_Click);
+            this.Page4button.BackColor = System.Drawing.Color.Lime;
+            this.Page4button.Font = new System.Drawing.Font("Verdana", 10F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.Page4button.Location = new System.Drawing.Point(718, 825);
+            this.Page4button.Name = "Page4button";
+            this.Page4button.Size = new System.Drawing.Size(72, 40);
+            this.Page4button.TabIndex = 91;
+            this.Page4button.Text = "19-24";
+            this.Page4button.UseVisualStyleBackColor = false;
+            this.Page4button.Click += new System.EventHandler(this.Page4button_Click);
             // 
-            // button11
+            // Page5button
             // 
-            this.button11.BackColor = System.Drawing.Color.Lime;
-            this.button11.Font = new System.Drawing.Font("Verdana", 10F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.button11.Location = new System.Drawing.Point(794, 825);
-            this.button11.Name = "button11";
-            this.button11.Size = new System.Drawing.Size(72, 40);
-            this.button11.TabIndex = 92;
-            this.button11.Text = "25-30";
-            this.button11.UseVisualStyleBackColor = false;
-            this.button11.Click += new System.EventHandler(this.button11_Click);
+            this.Page5button.BackColor = System.Drawing.Color.Lime;
+            this.Page5button.Font = new System.Drawing.Font("Verdana", 10F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.Page5button.Location = new System.Drawing.Point(794, 825);
+            this.Page5button.Name = "Page5button";
+            this.Page5button.Size = new System.Drawing.Size(72, 40);
+            this.Page5button.TabIndex = 92;
+            this.Page5button.Text = "25-30";
+            this.Page5button.UseVisualStyleBackColor = false;
+            this.Page5button.Click += new System.EventHandler(this.Page5button_Click);
             // 
-            // button12
+            // Page6button
             // 
-            this.button12.BackColor = System.Drawing.Color.Lime;
-            this.button12.Font = new System.Drawing.Font("Verdana", 10F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.button12.Location = new System.Drawing.Point(870, 825);
-            this.button12.Name = "button12";
-            this.button12.Size = new System.Drawing.Size(72, 40);
-            this.button12.TabIndex = 93;
-            this.button12.Text = "31-36";
-            this.button12.UseVisualStyleBackColor = false;
-            this.button12.Click += new System.EventHandler(this.button12_Click);
+            this.Page6button.BackColor = System.Drawing.Color.Lime;
+            this.Page6button.Font = new System.Drawing.Font("Verdana", 10F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.Page6button.Location = new System.Drawing.Point(870, 825);
+            this.Page6button.Name = "Page6button";
+            this.Page6button.Size = new System.Drawing.Size(72, 40);
+            this.Page6button.TabIndex = 93;
+            this.Page6button.Text = "31-36";
+            this.Page6button.UseVisualStyleBackColor = false;
+            this.Page6button.Click += new System.EventHandler(this.Page6button_Click);
             // 
-            // button17
+            // Page7button
             // 
-            this.button17.BackColor = System.Drawing.Color.Lime;
-            this.button17.Font = new System.Drawing.Font("Verdana", 10F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.button17.Location = new System.Drawing.Point(946, 825);
-            this.button17.Name = "button17";
-            this.button17.Size = new System.Drawing.Size(72, 40);
-            this.button17.TabIndex = 94;
-            this.button17.Text = "37-42";
-            this.button17.UseVisualStyleBackColor = false;
-            this.button17.Click += new System.EventHandler(this.button17_Click);
+            this.Page7button.BackColor = System.Drawing.Color.Lime;
+            this.Page7button.Font = new System.Drawing.Font("Verdana", 10F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.Page7button.Location = new System.Drawing.Point(946, 825);
+            this.Page7button.Name = "Page7button";
+            this.Page7button.Size = new System.Drawing.Size(72, 40);
+            this.Page7button.TabIndex = 94;
+            this.Page7button.Text = "37-42";
+            this.Page7button.UseVisualStyleBackColor = false;
+            this.Page7button.Click += new System.EventHandler(this.Page7button_Click);
             // 
-            // button18
+            // Page8button
             // 
-            this.button18.BackColor = System.Drawing.Color.Lime;
-            this.button18.Font = new System.Drawing.Font("Verdana", 10F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.button18.Location = new System.Drawing.Point(1022, 825);
-            this.button18.Name = "button18";
-            this.button18.Size = new System.Drawing.Size(72, 40);
-            this.button18.TabIndex = 95;
-            this.button18.Text = "43-48";
-            this.button18.UseVisualStyleBackColor = false;
-            this.button18.Click += new System.EventHandler(this.button18_Click);
+            this.Page8button.BackColor = System.Drawing.Color.Lime;
+            this.Page8button.Font = new System.Drawing.Font("Verdana", 10F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.Page8button.Location = new System.Drawing.Point(1022, 825);
+            this.Page8button.Name = "Page8button";
+            this.Page8button.Size = new System.Drawing.Size(72, 40);
+            this.Page8button.TabIndex = 95;
+            this.Page8button.Text = "43-48";
+            this.Page8button.UseVisualStyleBackColor = false;
+            this.Page8button.Click += new System.EventHandler(this.Page8button_Click);
             // 
-            // button15
+            // Page9button
             // 
-            this.button15.BackColor = System.Drawing.Color.Lime;
-            this.button15.Font = new System.Drawing.Font("Verdana", 10F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.button15.Location = new System.Drawing.Point(1098, 825);
-            this.button15.Name = "button15";
-            this.button15.Size = new System.Drawing.Size(72, 40);
-            this.button15.TabIndex = 96;
-            this.button15.Text = "49-54";
-            this.button15.UseVisualStyleBackColor = false;
-            this.button15.Click += new System.EventHandler(this.button15_Click);
+            this.Page9button.BackColor = System.Drawing.Color.Lime;
+            this.Page9button.Font = new System.Drawing.Font("Verdana", 10F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.Page9button.Location = new System.Drawing.Point(1098, 825);
+            this.Page9button.Name = "Page9button";
+            this.Page9button.Size = new System.Drawing.Size(72, 40);
+            this.Page9button.TabIndex = 96;
+            this.Page9button.Text = "49-54";
+            this.Page9button.UseVisualStyleBackColor = false;
+            this.Page9button.Click += new System.EventHandler(this.Page9button_Click);
             // 
-            // button16
+            // Page10button
             // 
-            this.button16.BackColor = System.Drawing.Color.Lime;
-            this.button16.Font = new System.Drawing.Font("Verdana", 10F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.button16.Location = new System.Drawing.Point(1174, 825);
-            this.button16.Name = "button16";
-            this.button16.Size = new System.Drawing.Size(72, 40);
-            this.button16.TabIndex = 97;
-            this.button16.Text = "55-60";
-            this.button16.UseVisualStyleBackColor = false;
-            this.button16.Click += new System.EventHandler(this.button16_Click);
+            this.Page10button.BackColor = System.Drawing.Color.Lime;
+            this.Page10button.Font = new System.Drawing.Font("Verdana", 10F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.Page10button.Location = new System.Drawing.Point(1174, 825);
+            this.Page10button.Name = "Page10button";
+            this.Page10button.Size = new System.Drawing.Size(72, 40);
+            this.Page10button.TabIndex = 97;
+            this.Page10button.Text = "55-60";
+            this.Page10button.UseVisualStyleBackColor = false;
+            this.Page10button.Click += new System.EventHandler(this.Page10button_Click);
             // 
-            // button13
+            // Page11button
             // 
-            this.button13.BackColor = System.Drawing.Color.Lime;
-            this.button13.Font = new System.Drawing.Font("Verdana", 10F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.button13.Location = new System.Drawing.Point(1250, 825);
-            this.button13.Name = "button13";
-            this.button13.Size = new System.Drawing.Size(72, 40);
-            this.button13.TabIndex = 98;
-            this.button13.Text = "61-66";
-            this.button13.UseVisualStyleBackColor = false;
-            this.button13.Click += new System.EventHandler(this.button13_Click);
+            this.Page11button.BackColor = System.Drawing.Color.Lime;
+            this.Page11button.Font = new System.Drawing.Font("Verdana", 10F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.Page11button.Location = new System.Drawing.Point(1250, 825);
+            this.Page11button.Name = "Page11button";
+            this.Page11button.Size = new System.Drawing.Size(72, 40);
+            this.Page11button.TabIndex = 98;
+            this.Page11button.Text = "61-66";
+            this.Page11button.UseVisualStyleBackColor = false;
+            this.Page11button.Click += new System.EventHandler(this.Page11button_Click);
             // 
-            // button14
+            // Page12button
             // 
-            this.button14.BackColor = System.Drawing.Color.Lime;
-            this.button14.Font = new System.Drawing.Font("Verdana", 10F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.button14.Location = new System.Drawing.Point(1326, 825);
-            this.button14.Name = "button14";
-            this.button14.Size = new System.Drawing.Size(72, 40);
-            this.button14.TabIndex = 99;
-            this.button14.Text = "67-72";
-            this.button14.UseVisualStyleBackColor = false;
-            this.button14.Click += new System.EventHandler(this.button14_Click);
+            this.Page12button.BackColor = System.Drawing.Color.Lime;
+            this.Page12button.Font = new System.Drawing.Font("Verdana", 10F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.Page12button.Location = new System.Drawing.Point(1326, 825);
+            this.Page12button.Name = "Page12button";
+            this.Page12button.Size = new System.Drawing.Size(72, 40);
+            this.Page12button.TabIndex = 99;
+            this.Page12button.Text = "67-72";
+            this.Page12button.UseVisualStyleBackColor = false;
+            this.Page12button.Click += new System.EventHandler(this.Page12button_Click);
             // 
             // Rightbutton
             // 
@@ -1248,27 +1248,27 @@ namespace QuaroBex
             this.label59.TabIndex = 105;
             this.label59.Text = "Panels";
             // 
-            // button5
+            // Expandbutton
             // 
-            this.button5.Font = new System.Drawing.Font("Verdana", 10F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.button5.Location = new System.Drawing.Point(10, 590);
-            this.button5.Name = "button5";
-            this.button5.Size = new System.Drawing.Size(180, 35);
-            this.button5.TabIndex = 106;
-            this.button5.Text = "Expand";
-            this.button5.UseVisualStyleBackColor = true;
-            this.button5.Click += new System.EventHandler(this.button5_Click);
+            this.Expandbutton.Font = new System.Drawing.Font("Verdana", 10F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.Expandbutton.Location = new System.Drawing.Point(10, 590);
+            this.Expandbutton.Name = "Expandbutton";
+            this.Expandbutton.Size = new System.Drawing.Size(180, 35);
+            this.Expandbutton.TabIndex = 106;
+            this.Expandbutton.Text = "Expand";
+            this.Expandbutton.UseVisualStyleBackColor = true;
+            this.Expandbutton.Click += new System.EventHandler(this.Expandbutton_Click);
             // 
-            // button6
+            // Collapsebutton
             // 
-            this.button6.Font = new System.Drawing.Font("Verdana", 10F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.button6.Location = new System.Drawing.Point(200, 590);
-            this.button6.Name = "button6";
-            this.button6.Size = new System.Drawing.Size(180, 35);
-            this.button6.TabIndex = 107;
-            this.button6.Text = "Collapse";
-            this.button6.UseVisualStyleBackColor = true;
-            this.button6.Click += new System.EventHandler(this.button6_Click);
+            this.Collapsebutton.Font = new System.Drawing.Font("Verdana", 10F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.Collapsebutton.Location = new System.Drawing.Point(200, 590);
+            this.Collapsebutton.Name = "Collapsebutton";
+            this.Collapsebutton.Size = new System.Drawing.Size(180, 35);
+            this.Collapsebutton.TabIndex = 107;
+            this.Collapsebutton.Text = "Collapse";
+            this.Collapsebutton.UseVisualStyleBackColor = true;
+            this.Collapsebutton.Click += new System.EventHandler(this.Collapsebutton_Click);
             // 
             // treeView1
             // 
@@ -1330,26 +1330,26 @@ namespace QuaroBex
             this.Controls.Add(this.groupBox1);
             this.Controls.Add(this.panel7);
             this.Controls.Add(this.Leftbutton);
-            this.Controls.Add(this.button1);
-            this.Controls.Add(this.button2);
-            this.Controls.Add(this.button9);
-            this.Controls.Add(this.button10);
-            this.Controls.Add(this.button11);
-            this.Controls.Add(this.button12);
-            this.Controls.Add(this.button17);
-            this.Controls.Add(this.button18);
-            this.Controls.Add(this.button15);
-            this.Controls.Add(this.button16);
-            this.Controls.Add(this.button13);
-            this.Controls.Add(this.button14);
+            this.Controls.Add(this.Page1button);
+            this.Controls.Add(this.Page2button);
+            this.Controls.Add(this.Page3button);
+            this.Controls.Add(this.Page4button);
+            this.Controls.Add(this.Page5button);
+            this.Controls.Add(this.Page6button);
+            this.Controls.Add(this.Page7button);
+            this.Controls.Add(this.Page8button);
+            this.Controls.Add(this.Page9button);
+            this.Controls.Add(this.Page10button);
+            this.Controls.Add(this.Page11button);
+            this.Controls.Add(this.Page12button);
             this.Controls.Add(this.Rightbutton);
             this.Controls.Add(this.label55);
             this.Controls.Add(this.label56);
             this.Controls.Add(this.label57);
             this.Controls.Add(this.label58);
             this.Controls.Add(this.label59);
-            this.Controls.Add(this.button5);
-            this.Controls.Add(this.button6);
+            this.Controls.Add(this.Expandbutton);
+            this.Controls.Add(this.Collapsebutton);
             this.Controls.Add(this.treeView1);
             this.Controls.Add(this.listBox1);
             this.Controls.Add(this.pictureBox1);

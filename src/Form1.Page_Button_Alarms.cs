@@ -52,131 +52,129 @@ namespace QuaroBex
             //Show ot hide page depending on availability
             for (i = 1; i <= 12; i++)
             {
-                // Page numbers do not map to buttons in numeric order. Pages 1 to 12 use button1,
-                // button2, button9, button10, button11, button12, button17, button18, button15,
-                // button16, button13 and button14. The three colour switches below use the same
-                // order with a zero-based index. If a button is changed here, it must be changed
-                // in all of them.
+                // Pages 1 to 12 use Page1button to Page12button. The three colour switches below
+                // use the same order with a zero-based index. If a button is changed here, it must
+                // be changed in all of them.
                 switch (i)
                 {
                     case 1:
                         if (is_active_page_available_for_system[i])
                         {
-                            SafeInvoke(button1, () => { button1.Visible = true; });
+                            SafeInvoke(Page1button, () => { Page1button.Visible = true; });
                         }
                         else
                         {
-                            SafeInvoke(button1, () => { button1.Visible = false; });
+                            SafeInvoke(Page1button, () => { Page1button.Visible = false; });
                         }
                         break;
                     case 2:
                         if (is_active_page_available_for_system[i])
                         {
-                            SafeInvoke(button2, () => { button2.Visible = true; });
+                            SafeInvoke(Page2button, () => { Page2button.Visible = true; });
                         }
                         else
                         {
-                            SafeInvoke(button2, () => { button2.Visible = false; });
+                            SafeInvoke(Page2button, () => { Page2button.Visible = false; });
                         }
                         break;
                     case 3:
                         if (is_active_page_available_for_system[i])
                         {
-                            SafeInvoke(button9, () => { button9.Visible = true; });
+                            SafeInvoke(Page3button, () => { Page3button.Visible = true; });
                         }
                         else
                         {
-                            SafeInvoke(button9, () => { button9.Visible = false; });
+                            SafeInvoke(Page3button, () => { Page3button.Visible = false; });
                         }
                         break;
                     case 4:
                         if (is_active_page_available_for_system[i])
                         {
-                            SafeInvoke(button10, () => { button10.Visible = true; });
+                            SafeInvoke(Page4button, () => { Page4button.Visible = true; });
                         }
                         else
                         {
-                            SafeInvoke(button10, () => { button10.Visible = false; });
+                            SafeInvoke(Page4button, () => { Page4button.Visible = false; });
                         }
                         break;
                     case 5:
                         if (is_active_page_available_for_system[i])
                         {
-                            SafeInvoke(button11, () => { button11.Visible = true; });
+                            SafeInvoke(Page5button, () => { Page5button.Visible = true; });
                         }
                         else
                         {
-                            SafeInvoke(button11, () => { button11.Visible = false; });
+                            SafeInvoke(Page5button, () => { Page5button.Visible = false; });
                         }
                         break;
                     case 6:
                         if (is_active_page_available_for_system[i])
                         {
-                            SafeInvoke(button12, () => { button12.Visible = true; });
+                            SafeInvoke(Page6button, () => { Page6button.Visible = true; });
                         }
                         else
                         {
-                            SafeInvoke(button12, () => { button12.Visible = false; });
+                            SafeInvoke(Page6button, () => { Page6button.Visible = false; });
                         }
                         break;
                     case 7:
                         if (is_active_page_available_for_system[i])
                         {
-                            SafeInvoke(button17, () => { button17.Visible = true; });
+                            SafeInvoke(Page7button, () => { Page7button.Visible = true; });
                         }
                         else
                         {
-                            SafeInvoke(button17, () => { button17.Visible = false; });
+                            SafeInvoke(Page7button, () => { Page7button.Visible = false; });
                         }
                         break;
                     case 8:
                         if (is_active_page_available_for_system[i])
                         {
-                            SafeInvoke(button18, () => { button18.Visible = true; });
+                            SafeInvoke(Page8button, () => { Page8button.Visible = true; });
                         }
                         else
                         {
-                            SafeInvoke(button18, () => { button18.Visible = false; });
+                            SafeInvoke(Page8button, () => { Page8button.Visible = false; });
                         }
                         break;
                     case 9:
                         if (is_active_page_available_for_system[i])
                         {
-                            SafeInvoke(button15, () => { button15.Visible = true; });
+                            SafeInvoke(Page9button, () => { Page9button.Visible = true; });
                         }
                         else
                         {
-                            SafeInvoke(button15, () => { button15.Visible = false; });
+                            SafeInvoke(Page9button, () => { Page9button.Visible = false; });
                         }
                         break;
                     case 10:
                         if (is_active_page_available_for_system[i])
                         {
-                            SafeInvoke(button16, () => { button16.Visible = true; });
+                            SafeInvoke(Page10button, () => { Page10button.Visible = true; });
                         }
                         else
                         {
-                            SafeInvoke(button16, () => { button16.Visible = false; });
+                            SafeInvoke(Page10button, () => { Page10button.Visible = false; });
                         }
                         break;
                     case 11:
                         if (is_active_page_available_for_system[i])
                         {
-                            SafeInvoke(button13, () => { button13.Visible = true; });
+                            SafeInvoke(Page11button, () => { Page11button.Visible = true; });
                         }
                         else
                         {
-                            SafeInvoke(button13, () => { button13.Visible = false; });
+                            SafeInvoke(Page11button, () => { Page11button.Visible = false; });
                         }
                         break;
                     case 12:
                         if (is_active_page_available_for_system[i])
                         {
-                            SafeInvoke(button14, () => { button14.Visible = true; });
+                            SafeInvoke(Page12button, () => { Page12button.Visible = true; });
                         }
                         else
                         {
-                            SafeInvoke(button14, () => { button14.Visible = false; });                            
+                            SafeInvoke(Page12button, () => { Page12button.Visible = false; });                            
                         }
                         break;
                     default:
@@ -233,61 +231,61 @@ namespace QuaroBex
                     switch (i)
                     {
                         case 0:
-                            SafeInvoke(button1, () => { button1.BackColor = Color.Gray; });
-                            SafeInvoke(button1, () => { button1.ForeColor = Color.Black; });
+                            SafeInvoke(Page1button, () => { Page1button.BackColor = Color.Gray; });
+                            SafeInvoke(Page1button, () => { Page1button.ForeColor = Color.Black; });
                             break;
                         case 1:
-                            SafeInvoke(button2, () => { button2.BackColor = Color.Gray; });
-                            SafeInvoke(button2, () => { button2.ForeColor = Color.Black; });
+                            SafeInvoke(Page2button, () => { Page2button.BackColor = Color.Gray; });
+                            SafeInvoke(Page2button, () => { Page2button.ForeColor = Color.Black; });
                             break;
 
                         case 2:
-                            SafeInvoke(button9, () => { button9.BackColor = Color.Gray; });
-                            SafeInvoke(button9, () => { button9.ForeColor = Color.Black; });
+                            SafeInvoke(Page3button, () => { Page3button.BackColor = Color.Gray; });
+                            SafeInvoke(Page3button, () => { Page3button.ForeColor = Color.Black; });
                             break;
 
                         case 3:
-                            SafeInvoke(button10, () => { button10.BackColor = Color.Gray; });
-                            SafeInvoke(button10, () => { button10.ForeColor = Color.Black; });
+                            SafeInvoke(Page4button, () => { Page4button.BackColor = Color.Gray; });
+                            SafeInvoke(Page4button, () => { Page4button.ForeColor = Color.Black; });
                             break;
 
                         case 4:
-                            SafeInvoke(button11, () => { button11.BackColor = Color.Gray; });
-                            SafeInvoke(button11, () => { button11.ForeColor = Color.Black; });
+                            SafeInvoke(Page5button, () => { Page5button.BackColor = Color.Gray; });
+                            SafeInvoke(Page5button, () => { Page5button.ForeColor = Color.Black; });
                             break;
 
                         case 5:
-                            SafeInvoke(button12, () => { button12.BackColor = Color.Gray; });
-                            SafeInvoke(button12, () => { button12.ForeColor = Color.Black; });
+                            SafeInvoke(Page6button, () => { Page6button.BackColor = Color.Gray; });
+                            SafeInvoke(Page6button, () => { Page6button.ForeColor = Color.Black; });
                             break;
 
                         case 6:
-                            SafeInvoke(button17, () => { button17.BackColor = Color.Gray; });
-                            SafeInvoke(button17, () => { button17.ForeColor = Color.Black; });
+                            SafeInvoke(Page7button, () => { Page7button.BackColor = Color.Gray; });
+                            SafeInvoke(Page7button, () => { Page7button.ForeColor = Color.Black; });
                             break;
 
                         case 7:
-                            SafeInvoke(button18, () => { button18.BackColor = Color.Gray; });
-                            SafeInvoke(button18, () => { button18.ForeColor = Color.Black; });
+                            SafeInvoke(Page8button, () => { Page8button.BackColor = Color.Gray; });
+                            SafeInvoke(Page8button, () => { Page8button.ForeColor = Color.Black; });
                             break;
 
                         case 8:
-                            SafeInvoke(button15, () => { button15.BackColor = Color.Gray; });
-                            SafeInvoke(button15, () => { button15.ForeColor = Color.Black; });
+                            SafeInvoke(Page9button, () => { Page9button.BackColor = Color.Gray; });
+                            SafeInvoke(Page9button, () => { Page9button.ForeColor = Color.Black; });
                             break;
 
                         case 9:
-                            SafeInvoke(button16, () => { button16.BackColor = Color.Gray; });
-                            SafeInvoke(button16, () => { button16.ForeColor = Color.Black; });
+                            SafeInvoke(Page10button, () => { Page10button.BackColor = Color.Gray; });
+                            SafeInvoke(Page10button, () => { Page10button.ForeColor = Color.Black; });
                             break;
                         case 10:
-                            SafeInvoke(button13, () => { button13.BackColor = Color.Gray; });
-                            SafeInvoke(button13, () => { button13.ForeColor = Color.Black; });
+                            SafeInvoke(Page11button, () => { Page11button.BackColor = Color.Gray; });
+                            SafeInvoke(Page11button, () => { Page11button.ForeColor = Color.Black; });
                             break;
 
                         case 11:
-                            SafeInvoke(button14, () => { button14.BackColor = Color.Gray; });
-                            SafeInvoke(button14, () => { button14.ForeColor = Color.Black; });
+                            SafeInvoke(Page12button, () => { Page12button.BackColor = Color.Gray; });
+                            SafeInvoke(Page12button, () => { Page12button.ForeColor = Color.Black; });
                             break;
 
                         default:
@@ -309,145 +307,145 @@ namespace QuaroBex
                                 // value gives a black background with red text.
                                 if (Global_Variables.screen_update_timer_val == 0)
                                 {
-                                    SafeInvoke(button1, () => { button1.BackColor = Color.Red; });
-                                    SafeInvoke(button1, () => { button1.ForeColor = Color.Black; });
+                                    SafeInvoke(Page1button, () => { Page1button.BackColor = Color.Red; });
+                                    SafeInvoke(Page1button, () => { Page1button.ForeColor = Color.Black; });
                                 }
                                 else
                                 {
-                                    SafeInvoke(button1, () => { button1.BackColor = Color.Black; });
-                                    SafeInvoke(button1, () => { button1.ForeColor = Color.Red; });
+                                    SafeInvoke(Page1button, () => { Page1button.BackColor = Color.Black; });
+                                    SafeInvoke(Page1button, () => { Page1button.ForeColor = Color.Red; });
                                 }
                                 break;
                             case 1:
                                 if (Global_Variables.screen_update_timer_val == 0)
                                 {
-                                    SafeInvoke(button2, () => { button2.BackColor = Color.Red; });
-                                    SafeInvoke(button2, () => { button2.ForeColor = Color.Black; });
+                                    SafeInvoke(Page2button, () => { Page2button.BackColor = Color.Red; });
+                                    SafeInvoke(Page2button, () => { Page2button.ForeColor = Color.Black; });
                                 }
                                 else
                                 {
-                                    SafeInvoke(button2, () => { button2.BackColor = Color.Black; });
-                                    SafeInvoke(button2, () => { button2.ForeColor = Color.Red; });
+                                    SafeInvoke(Page2button, () => { Page2button.BackColor = Color.Black; });
+                                    SafeInvoke(Page2button, () => { Page2button.ForeColor = Color.Red; });
                                 }
                                 break;
                             case 2:
                                 if (Global_Variables.screen_update_timer_val == 0)
                                 {
-                                    SafeInvoke(button9, () => { button9.BackColor = Color.Red; });
-                                    SafeInvoke(button9, () => { button9.ForeColor = Color.Black; });
+                                    SafeInvoke(Page3button, () => { Page3button.BackColor = Color.Red; });
+                                    SafeInvoke(Page3button, () => { Page3button.ForeColor = Color.Black; });
                                 }
                                 else
                                 {
-                                    SafeInvoke(button9, () => { button9.BackColor = Color.Black; });
-                                    SafeInvoke(button9, () => { button9.ForeColor = Color.Red; });
+                                    SafeInvoke(Page3button, () => { Page3button.BackColor = Color.Black; });
+                                    SafeInvoke(Page3button, () => { Page3button.ForeColor = Color.Red; });
                                 }
                                 break;
                             case 3:
                                 if (Global_Variables.screen_update_timer_val == 0)
                                 {
-                                    SafeInvoke(button10, () => { button10.BackColor = Color.Red; });
-                                    SafeInvoke(button10, () => { button10.ForeColor = Color.Black; });
+                                    SafeInvoke(Page4button, () => { Page4button.BackColor = Color.Red; });
+                                    SafeInvoke(Page4button, () => { Page4button.ForeColor = Color.Black; });
                                 }
                                 else
                                 {
-                                    SafeInvoke(button10, () => { button10.BackColor = Color.Black; });
-                                    SafeInvoke(button10, () => { button10.ForeColor = Color.Red; });
+                                    SafeInvoke(Page4button, () => { Page4button.BackColor = Color.Black; });
+                                    SafeInvoke(Page4button, () => { Page4button.ForeColor = Color.Red; });
                                 }
                                 break;
                             case 4:
                                 if (Global_Variables.screen_update_timer_val == 0)
                                 {
-                                    SafeInvoke(button11, () => { button11.BackColor = Color.Red; });
-                                    SafeInvoke(button11, () => { button11.ForeColor = Color.Black; });
+                                    SafeInvoke(Page5button, () => { Page5button.BackColor = Color.Red; });
+                                    SafeInvoke(Page5button, () => { Page5button.ForeColor = Color.Black; });
                                 }
                                 else
                                 {
-                                    SafeInvoke(button11, () => { button11.BackColor = Color.Black; });
-                                    SafeInvoke(button11, () => { button11.ForeColor = Color.Red; });
+                                    SafeInvoke(Page5button, () => { Page5button.BackColor = Color.Black; });
+                                    SafeInvoke(Page5button, () => { Page5button.ForeColor = Color.Red; });
                                 }
                                 break;
                             case 5:
                                 if (Global_Variables.screen_update_timer_val == 0)
                                 {
-                                    SafeInvoke(button12, () => { button12.BackColor = Color.Red; });
-                                    SafeInvoke(button12, () => { button12.ForeColor = Color.Black; });
+                                    SafeInvoke(Page6button, () => { Page6button.BackColor = Color.Red; });
+                                    SafeInvoke(Page6button, () => { Page6button.ForeColor = Color.Black; });
                                 }
                                 else
                                 {
-                                    SafeInvoke(button12, () => { button12.BackColor = Color.Black; });
-                                    SafeInvoke(button12, () => { button12.ForeColor = Color.Red; });
+                                    SafeInvoke(Page6button, () => { Page6button.BackColor = Color.Black; });
+                                    SafeInvoke(Page6button, () => { Page6button.ForeColor = Color.Red; });
                                 }
                                 break;
                             case 6:
                                 if (Global_Variables.screen_update_timer_val == 0)
                                 {
-                                    SafeInvoke(button17, () => { button17.BackColor = Color.Red; });
-                                    SafeInvoke(button17, () => { button17.ForeColor = Color.Black; });
+                                    SafeInvoke(Page7button, () => { Page7button.BackColor = Color.Red; });
+                                    SafeInvoke(Page7button, () => { Page7button.ForeColor = Color.Black; });
                                 }
                                 else
                                 {
-                                    SafeInvoke(button17, () => { button17.BackColor = Color.Black; });
-                                    SafeInvoke(button17, () => { button17.ForeColor = Color.Red; });
+                                    SafeInvoke(Page7button, () => { Page7button.BackColor = Color.Black; });
+                                    SafeInvoke(Page7button, () => { Page7button.ForeColor = Color.Red; });
                                 }
                                 break;
                             case 7:
                                 if (Global_Variables.screen_update_timer_val == 0)
                                 {
-                                    SafeInvoke(button18, () => { button18.BackColor = Color.Red; });
-                                    SafeInvoke(button18, () => { button18.ForeColor = Color.Black; });
+                                    SafeInvoke(Page8button, () => { Page8button.BackColor = Color.Red; });
+                                    SafeInvoke(Page8button, () => { Page8button.ForeColor = Color.Black; });
                                 }
                                 else
                                 {
-                                    SafeInvoke(button18, () => { button18.BackColor = Color.Black; });
-                                    SafeInvoke(button18, () => { button18.ForeColor = Color.Red; });
+                                    SafeInvoke(Page8button, () => { Page8button.BackColor = Color.Black; });
+                                    SafeInvoke(Page8button, () => { Page8button.ForeColor = Color.Red; });
                                 }
                                 break;
                             case 8:
                                 if (Global_Variables.screen_update_timer_val == 0)
                                 {
-                                    SafeInvoke(button15, () => { button15.BackColor = Color.Red; });
-                                    SafeInvoke(button15, () => { button15.ForeColor = Color.Black; });
+                                    SafeInvoke(Page9button, () => { Page9button.BackColor = Color.Red; });
+                                    SafeInvoke(Page9button, () => { Page9button.ForeColor = Color.Black; });
                                 }
                                 else
                                 {
-                                    SafeInvoke(button15, () => { button15.BackColor = Color.Black; });
-                                    SafeInvoke(button15, () => { button15.ForeColor = Color.Red; });
+                                    SafeInvoke(Page9button, () => { Page9button.BackColor = Color.Black; });
+                                    SafeInvoke(Page9button, () => { Page9button.ForeColor = Color.Red; });
                                 }
                                 break;
                             case 9:
                                 if (Global_Variables.screen_update_timer_val == 0)
                                 {
-                                    SafeInvoke(button16, () => { button16.BackColor = Color.Red; });
-                                    SafeInvoke(button16, () => { button16.ForeColor = Color.Black; });
+                                    SafeInvoke(Page10button, () => { Page10button.BackColor = Color.Red; });
+                                    SafeInvoke(Page10button, () => { Page10button.ForeColor = Color.Black; });
                                 }
                                 else
                                 {
-                                    SafeInvoke(button16, () => { button16.BackColor = Color.Black; });
-                                    SafeInvoke(button16, () => { button16.ForeColor = Color.Red; });
+                                    SafeInvoke(Page10button, () => { Page10button.BackColor = Color.Black; });
+                                    SafeInvoke(Page10button, () => { Page10button.ForeColor = Color.Red; });
                                 }
                                 break;
                             case 10:
                                 if (Global_Variables.screen_update_timer_val == 0)
                                 {
-                                    SafeInvoke(button13, () => { button13.BackColor = Color.Red; });
-                                    SafeInvoke(button13, () => { button13.ForeColor = Color.Black; });
+                                    SafeInvoke(Page11button, () => { Page11button.BackColor = Color.Red; });
+                                    SafeInvoke(Page11button, () => { Page11button.ForeColor = Color.Black; });
                                 }
                                 else
                                 {
-                                    SafeInvoke(button13, () => { button13.BackColor = Color.Black; });
-                                    SafeInvoke(button13, () => { button13.ForeColor = Color.Red; });
+                                    SafeInvoke(Page11button, () => { Page11button.BackColor = Color.Black; });
+                                    SafeInvoke(Page11button, () => { Page11button.ForeColor = Color.Red; });
                                 }
                                 break;
                             case 11:
                                 if (Global_Variables.screen_update_timer_val == 0)
                                 {
-                                    SafeInvoke(button14, () => { button14.BackColor = Color.Red; });
-                                    SafeInvoke(button14, () => { button14.ForeColor = Color.Black; });
+                                    SafeInvoke(Page12button, () => { Page12button.BackColor = Color.Red; });
+                                    SafeInvoke(Page12button, () => { Page12button.ForeColor = Color.Black; });
                                 }
                                 else
                                 {
-                                    SafeInvoke(button14, () => { button14.BackColor = Color.Black; });
-                                    SafeInvoke(button14, () => { button14.ForeColor = Color.Red; });
+                                    SafeInvoke(Page12button, () => { Page12button.BackColor = Color.Black; });
+                                    SafeInvoke(Page12button, () => { Page12button.ForeColor = Color.Red; });
                                 }
                                 break;
                             default:
@@ -461,53 +459,53 @@ namespace QuaroBex
                         switch (i)
                         {
                             case 0:
-                                SafeInvoke(button1, () => { button1.BackColor = Color.Lime; });
-                                SafeInvoke(button1, () => { button1.ForeColor = Color.Black; });
+                                SafeInvoke(Page1button, () => { Page1button.BackColor = Color.Lime; });
+                                SafeInvoke(Page1button, () => { Page1button.ForeColor = Color.Black; });
                                 break;
                             case 1:
-                                SafeInvoke(button2, () => { button2.BackColor = Color.Lime; });
-                                SafeInvoke(button2, () => { button2.ForeColor = Color.Black; });
+                                SafeInvoke(Page2button, () => { Page2button.BackColor = Color.Lime; });
+                                SafeInvoke(Page2button, () => { Page2button.ForeColor = Color.Black; });
                                 break;
                             case 2:
-                                SafeInvoke(button9, () => { button9.BackColor = Color.Lime; });
-                                SafeInvoke(button9, () => { button9.ForeColor = Color.Black; });
+                                SafeInvoke(Page3button, () => { Page3button.BackColor = Color.Lime; });
+                                SafeInvoke(Page3button, () => { Page3button.ForeColor = Color.Black; });
                                 break;
                             case 3:
-                                SafeInvoke(button10, () => { button10.BackColor = Color.Lime; });
-                                SafeInvoke(button10, () => { button10.ForeColor = Color.Black; });
+                                SafeInvoke(Page4button, () => { Page4button.BackColor = Color.Lime; });
+                                SafeInvoke(Page4button, () => { Page4button.ForeColor = Color.Black; });
                                 break;
                             case 4:
-                                SafeInvoke(button11, () => { button11.BackColor = Color.Lime; });
-                                SafeInvoke(button11, () => { button11.ForeColor = Color.Black; });
+                                SafeInvoke(Page5button, () => { Page5button.BackColor = Color.Lime; });
+                                SafeInvoke(Page5button, () => { Page5button.ForeColor = Color.Black; });
                                 break;
                             case 5:
-                                SafeInvoke(button12, () => { button12.BackColor = Color.Lime; });
-                                SafeInvoke(button12, () => { button12.ForeColor = Color.Black; });
+                                SafeInvoke(Page6button, () => { Page6button.BackColor = Color.Lime; });
+                                SafeInvoke(Page6button, () => { Page6button.ForeColor = Color.Black; });
                                 break;
                             case 6:
-                                SafeInvoke(button17, () => { button17.BackColor = Color.Lime; });
-                                SafeInvoke(button17, () => { button17.ForeColor = Color.Black; });
+                                SafeInvoke(Page7button, () => { Page7button.BackColor = Color.Lime; });
+                                SafeInvoke(Page7button, () => { Page7button.ForeColor = Color.Black; });
                                 break;
                             case 7:
-                                SafeInvoke(button18, () => { button18.BackColor = Color.Lime; });
-                                SafeInvoke(button18, () => { button18.ForeColor = Color.Black; });
+                                SafeInvoke(Page8button, () => { Page8button.BackColor = Color.Lime; });
+                                SafeInvoke(Page8button, () => { Page8button.ForeColor = Color.Black; });
                                 break;
                             case 8:
-                                SafeInvoke(button15, () => { button15.BackColor = Color.Lime; });
-                                SafeInvoke(button15, () => { button15.ForeColor = Color.Black; });
+                                SafeInvoke(Page9button, () => { Page9button.BackColor = Color.Lime; });
+                                SafeInvoke(Page9button, () => { Page9button.ForeColor = Color.Black; });
                                 break;
                             case 9:
-                                SafeInvoke(button16, () => { button16.BackColor = Color.Lime; });
-                                SafeInvoke(button16, () => { button16.ForeColor = Color.Black; });
+                                SafeInvoke(Page10button, () => { Page10button.BackColor = Color.Lime; });
+                                SafeInvoke(Page10button, () => { Page10button.ForeColor = Color.Black; });
                                 break;
                             case 10:
-                                SafeInvoke(button13, () => { button13.BackColor = Color.Lime; });
-                                SafeInvoke(button13, () => { button13.ForeColor = Color.Black; });
+                                SafeInvoke(Page11button, () => { Page11button.BackColor = Color.Lime; });
+                                SafeInvoke(Page11button, () => { Page11button.ForeColor = Color.Black; });
                                 break;
 
                             case 11:
-                                SafeInvoke(button14, () => { button14.BackColor = Color.Lime; });
-                                SafeInvoke(button14, () => { button14.ForeColor = Color.Black; });
+                                SafeInvoke(Page12button, () => { Page12button.BackColor = Color.Lime; });
+                                SafeInvoke(Page12button, () => { Page12button.ForeColor = Color.Black; });
                                 break;
 
                             default:

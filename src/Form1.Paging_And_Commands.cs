@@ -359,7 +359,7 @@ namespace QuaroBex
             }
         }
 
-        private void button19_Click(object sender, EventArgs e)
+        private void AppSetupbutton_Click(object sender, EventArgs e)
         {
             // Setup is open to four roles, and the strings must match exactly, including case.
             if ((logged_as == "manager") || (logged_as == "factory_crew") || (logged_as == "engineer") || (logged_as == "supervisor"))
@@ -418,7 +418,7 @@ namespace QuaroBex
         }
 
 
-        private void button20_Click(object sender, EventArgs e)
+        private void Syncbutton_Click(object sender, EventArgs e)
         {
             // Sync is limited to manager and factory_crew, which is a narrower set than the setup
             // screen allows.
@@ -462,7 +462,7 @@ namespace QuaroBex
             }
         }
 
-        private void button21_Click(object sender, EventArgs e)
+        private void ConnectAllbutton_Click(object sender, EventArgs e)
         {
             if ((logged_as == "manager") || (logged_as == "factory_crew"))
             {
@@ -470,7 +470,7 @@ namespace QuaroBex
                 {
                     // The button is disabled before Connect_All runs, so a second click cannot
                     // start it again. Nothing here enables it again.
-                    button21.Enabled = false;
+                    ConnectAllbutton.Enabled = false;
                     Form2 form = new Form2(this);
                     form.Connect_All();
                     form.Dispose();
@@ -485,73 +485,73 @@ namespace QuaroBex
 
         /// <summary>
         /// Each page button jumps to a fixed page no matter how many loops the selected panel has.
-        /// This one jumps to page 1 (loads 7 to 12).
+        /// This one jumps to page index 1 (loads 7 to 12).
         /// </summary>
-        private void button2_Click(object sender, EventArgs e)
+        private void Page2button_Click(object sender, EventArgs e)
         {
             Global_Variables.Starting_Page_Index = 1;
             Update_Text_Main_Form();
         }
 
         /// <summary>
-        /// This button jumps to page 0 (loads 1 to 6).
+        /// This button jumps to page index 0 (loads 1 to 6).
         /// </summary>
-        private void button1_Click(object sender, EventArgs e)
+        private void Page1button_Click(object sender, EventArgs e)
         {
             Global_Variables.Starting_Page_Index = 0;
             Update_Text_Main_Form();
         }
-        private void button9_Click(object sender, EventArgs e)
+        private void Page3button_Click(object sender, EventArgs e)
         {
             Global_Variables.Starting_Page_Index = 2;
             Update_Text_Main_Form();
         }
-        private void button10_Click(object sender, EventArgs e)
+        private void Page4button_Click(object sender, EventArgs e)
         {
             Global_Variables.Starting_Page_Index = 3;
             Update_Text_Main_Form();
         }
 
-        private void button11_Click(object sender, EventArgs e)
+        private void Page5button_Click(object sender, EventArgs e)
         {
             Global_Variables.Starting_Page_Index = 4;
             Update_Text_Main_Form();
         }
 
-        private void button12_Click(object sender, EventArgs e)
+        private void Page6button_Click(object sender, EventArgs e)
         {
             Global_Variables.Starting_Page_Index = 5;
             Update_Text_Main_Form();
         }
-        private void button17_Click(object sender, EventArgs e)
+        private void Page7button_Click(object sender, EventArgs e)
         {
             Global_Variables.Starting_Page_Index = 6;
             Update_Text_Main_Form();
         }
-        private void button18_Click(object sender, EventArgs e)
+        private void Page8button_Click(object sender, EventArgs e)
         {
             Global_Variables.Starting_Page_Index = 7;
             Update_Text_Main_Form();
         }
-        private void button15_Click(object sender, EventArgs e)
+        private void Page9button_Click(object sender, EventArgs e)
         {
             Global_Variables.Starting_Page_Index = 8;
             Update_Text_Main_Form();
         }
 
-        private void button16_Click(object sender, EventArgs e)
+        private void Page10button_Click(object sender, EventArgs e)
         {
             Global_Variables.Starting_Page_Index = 9;
             Update_Text_Main_Form();
         }
 
-        private void button13_Click(object sender, EventArgs e)
+        private void Page11button_Click(object sender, EventArgs e)
         {
             Global_Variables.Starting_Page_Index = 10;
             Update_Text_Main_Form();
         }
 
-        private void button14_Click(object sender, EventArgs e)
+        private void Page12button_Click(object sender, EventArgs e)
         {
             Global_Variables.Starting_Page_Index = 11;
             Update_Text_Main_Form();

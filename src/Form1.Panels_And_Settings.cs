@@ -1115,17 +1115,17 @@ namespace QuaroBex
             }
         }
 
-        private void button5_Click(object sender, EventArgs e)
+        private void Expandbutton_Click(object sender, EventArgs e)
         {
             treeView1.ExpandAll();
         }
 
-        private void button6_Click(object sender, EventArgs e)
+        private void Collapsebutton_Click(object sender, EventArgs e)
         {
             treeView1.CollapseAll();
         }
 
-        private void button7_Click(object sender, EventArgs e)
+        private void LogInbutton_Click(object sender, EventArgs e)
         {
             Form3 mm = new Form3(this);
             mm.ShowDialog();
@@ -1133,7 +1133,7 @@ namespace QuaroBex
             mm.Dispose();
         }
 
-        private void button8_Click(object sender, EventArgs e)
+        private void LogOffbutton_Click(object sender, EventArgs e)
         {
             DialogResult result2 = MessageBox.Show("Are you sure you want to Log off?", "Delete?", MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2);
             if (result2 == DialogResult.Yes)

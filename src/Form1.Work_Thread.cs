@@ -597,7 +597,7 @@ namespace QuaroBex
         {
             listBox1.Items.Add(name);
         }
-        private void button3_Click(object sender, EventArgs e)
+        private void AddSystembutton_Click(object sender, EventArgs e)
         {
             // Add mode is flagged before the login check, so the flag is set even when the dialog
             // does not open.
@@ -616,7 +616,7 @@ namespace QuaroBex
                 }
             }
         }
-        private void button4_Click(object sender, EventArgs e)
+        private void EditSystembutton_Click(object sender, EventArgs e)
         {
             if (this.logged_as == "none")
             {

@@ -42,7 +42,7 @@ namespace QuaroBex.Tests
 
         static List<string> Login(TestApp app, string code)
         {
-            return Click(app, "button7", f =>
+            return Click(app, "LogInbutton", f =>
             {
                 Control<TextBox>(f, "textBox1").Text = code;
                 Control<Button>(f, "OKbutton").PerformClick();
@@ -54,7 +54,7 @@ namespace QuaroBex.Tests
         {
             using (var app = Start(Codes))
             {
-                Assert.Equal(new[] { "Please Log in: Your security level is too low!" }, Click(app, "button19"));
+                Assert.Equal(new[] { "Please Log in: Your security level is too low!" }, Click(app, "AppSetupbutton"));
                 foreach (var r in new[] { "m3 manager", "s2 supervisor", "e1 engineer", "f0 factory_crew" })
                 {
                     string role = r.Split(' ')[1];
@@ -62,9 +62,9 @@ namespace QuaroBex.Tests
                     Assert.Equal(new[] { "Form3", "Password correct: Logged in as " + role }, Login(app, r.Split(' ')[0]));
                     Assert.Equal(role, app.Form.logged_as);
                     Assert.Equal(new[] { "Setup_Form" }, Click(app, "Setupbutton"));
-                    Assert.Equal(new[] { "App_Setup" }, Click(app, "button19"));
-                    Assert.Equal(new[] { manager ? "Sync_Form" : "Please Log in: To access Sync menu you must be logged as manager." }, Click(app, "button20"));
-                    Assert.Equal(new[] { manager ? "Connect: Do you want to connect to all systems?" : "Please Log in: To access this menu you must be logged as manager." }, Click(app, "button21"));
+                    Assert.Equal(new[] { "App_Setup" }, Click(app, "AppSetupbutton"));
+                    Assert.Equal(new[] { manager ? "Sync_Form" : "Please Log in: To access Sync menu you must be logged as manager." }, Click(app, "Syncbutton"));
+                    Assert.Equal(new[] { manager ? "Connect: Do you want to connect to all systems?" : "Please Log in: To access this menu you must be logged as manager." }, Click(app, "ConnectAllbutton"));
                 }
             }
         }
@@ -93,7 +93,7 @@ namespace QuaroBex.Tests
             using (var app = Start(Codes))
             {
                 Login(app, "m3");
-                var seen = Click(app, "button19", f =>
+                var seen = Click(app, "AppSetupbutton", f =>
                 {
                     Control<CheckBox>(f, "panel_visible_checkBox").Checked = false;
                     Control<TextBox>(f, "send_report_to_textBox").Text = "boss@example.com";

@@ -53,9 +53,9 @@ namespace QuaroBex.Tests
                 Assert.Equal("Process Temperature", app.Get<Label>("label9").Text);
                 Assert.Equal(" Circuit Disabled", app.Get<Label>("label18").Text);
                 Assert.Equal(" Circuit Disabled", app.Get<Label>("label45").Text);
-                string[] pages = { "button1", "button2", "button9", "button10" };
+                string[] pages = { "Page1button", "Page2button", "Page3button", "Page4button" };
                 Assert.Equal(new[] { true, true, true, false }, pages.Select(b => app.Get<Button>(b).Visible));
-                Assert.Equal(System.Drawing.Color.Gray, app.Get<Button>("button1").BackColor);
+                Assert.Equal(System.Drawing.Color.Gray, app.Get<Button>("Page1button").BackColor);
             }
         }
 
@@ -73,7 +73,7 @@ namespace QuaroBex.Tests
                 app.Get<Button>("Rightbutton").PerformClick();
                 Assert.Equal(0, Global_Variables.Starting_Page_Index);
                 Assert.Equal("Load 1", app.Get<Label>("Load1").Text);
-                app.Get<Button>("button2").PerformClick();
+                app.Get<Button>("Page2button").PerformClick();
                 Assert.Equal(1, Global_Variables.Starting_Page_Index);
                 Assert.Equal("Load 12", app.Get<Label>("label40").Text);
             }
@@ -89,14 +89,14 @@ namespace QuaroBex.Tests
                 Assert.Equal(1, f.selected_panel_index);
                 Assert.Equal("Panel2", f.groupBox1.Text);
 
-                app.Get<Button>("button5").PerformClick();
+                app.Get<Button>("Expandbutton").PerformClick();
                 TreeNode node = f.treeView1.Nodes["Beta"].Nodes["South"].Nodes["Tanks"].Nodes["Panel3"];
                 Assert.True(node.Parent.IsExpanded);
                 var at = new System.Drawing.Point(node.Bounds.X + 2, node.Bounds.Y + 2);
                 app.Call("treeView1_MouseClick", f.treeView1, new MouseEventArgs(MouseButtons.Left, 1, at.X, at.Y, 0));
                 Assert.Equal(2, f.selected_panel_index);
                 Assert.Equal("Panel3", f.groupBox1.Text);
-                app.Get<Button>("button6").PerformClick();
+                app.Get<Button>("Collapsebutton").PerformClick();
                 Assert.False(node.Parent.IsExpanded);
             }
         }
@@ -108,13 +108,13 @@ namespace QuaroBex.Tests
             {
                 Form1 f = app.Start();
                 f.listBox1.SelectedIndex = 0;
-                foreach (string b in new[] { "button3", "button4", "Setupbutton" })
+                foreach (string b in new[] { "AddSystembutton", "EditSystembutton", "Setupbutton" })
                 {
                     var seen = TestApp.Modal(() => app.Get<Button>(b).PerformClick());
                     Assert.Equal(new[] { "Please Log in: To access setup you must log in first." }, seen);
                 }
                 f.logged_as = "manager";
-                var asked = TestApp.Modal(() => app.Get<Button>("button8").PerformClick(), DialogResult.Yes);
+                var asked = TestApp.Modal(() => app.Get<Button>("LogOffbutton").PerformClick(), DialogResult.Yes);
                 Assert.Equal("Delete?: Are you sure you want to Log off?", asked[0]);
                 Assert.Equal("none", f.logged_as);
             }

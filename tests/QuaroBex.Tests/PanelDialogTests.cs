@@ -47,8 +47,8 @@ namespace QuaroBex.Tests
             {
                 Form1 f = app.Start();
                 f.logged_as = "manager";
-                Assert.Empty(Dialog(f, "button3", "button1", "Acme", "North", "Boilers", "Panel1", "14", "127.0.0.51", "502", "1", "0", "0"));
-                Assert.Empty(Dialog(f, "button3", "button1", "Acme", "North", "Pumps", "Panel2", "8", "127.0.0.52", "502", "2", "1", "3"));
+                Assert.Empty(Dialog(f, "AddSystembutton", "button1", "Acme", "North", "Boilers", "Panel1", "14", "127.0.0.51", "502", "1", "0", "0"));
+                Assert.Empty(Dialog(f, "AddSystembutton", "button1", "Acme", "North", "Pumps", "Panel2", "8", "127.0.0.52", "502", "2", "1", "3"));
                 Assert.Equal(new[] { "Panel1", "Panel2" }, Rows(f));
                 Assert.Equal(2, f.treeView1.Nodes["Acme"].Nodes["North"].Nodes.Count);
                 Assert.Equal(new[] { "1,Acme,North,Boilers,Panel1,14,127.0.0.51,502,1,0,0", "2,Acme,North,Pumps,Panel2,8,127.0.0.52,502,2,1,3" }, Lines());
@@ -73,10 +73,10 @@ namespace QuaroBex.Tests
                 Form1 f = app.Start();
                 f.logged_as = "manager";
                 string before = File.ReadAllText(Setup);
-                var seen = Dialog(f, "button3", "button1", "Acme", "North", "Boilers", "Panel1", "4", "127.0.0.60", "502", "9", "0", "0");
-                seen.AddRange(Dialog(f, "button3", "button1", "Acme", "North", "Boilers", "New", "4", "127.0.0.53", "502", "9", "0", "0"));
-                seen.AddRange(Dialog(f, "button3", "button1", "Acme", "North", "Boilers", "New", "4", "127.0.0.60", "502", "3", "0", "0"));
-                seen.AddRange(Dialog(f, "button3", "button1", "Acme", "North", "Boilers", "New", "four", "127.0.0.60", "502", "9", "0", "0"));
+                var seen = Dialog(f, "AddSystembutton", "button1", "Acme", "North", "Boilers", "Panel1", "4", "127.0.0.60", "502", "9", "0", "0");
+                seen.AddRange(Dialog(f, "AddSystembutton", "button1", "Acme", "North", "Boilers", "New", "4", "127.0.0.53", "502", "9", "0", "0"));
+                seen.AddRange(Dialog(f, "AddSystembutton", "button1", "Acme", "North", "Boilers", "New", "4", "127.0.0.60", "502", "3", "0", "0"));
+                seen.AddRange(Dialog(f, "AddSystembutton", "button1", "Acme", "North", "Boilers", "New", "four", "127.0.0.60", "502", "9", "0", "0"));
                 Assert.Equal(4, seen.Count);
                 Assert.Contains("Panel1 already exists", seen[0]);
                 Assert.Contains("127.0.0.53", seen[1]);
@@ -97,19 +97,19 @@ namespace QuaroBex.Tests
                 f.logged_as = "manager";
                 f.listBox1.SelectedIndex = 1;
                 string shown = null;
-                TestApp.Modal(() => app.Get<Button>("button4").PerformClick(), DialogResult.OK, d =>
+                TestApp.Modal(() => app.Get<Button>("EditSystembutton").PerformClick(), DialogResult.OK, d =>
                 {
                     shown = string.Join(",", Enumerable.Range(1, 9).Select(i => d.Controls["textBox" + i].Text)) + "," + ((ComboBox)d.Controls["comboBox1"]).SelectedIndex;
                     d.DialogResult = DialogResult.Cancel;
                 });
                 Assert.Equal(Panels[1], shown);
-                Assert.Empty(Dialog(f, "button4", "button1", null, null, null, "Heater", "20"));
+                Assert.Empty(Dialog(f, "EditSystembutton", "button1", null, null, null, "Heater", "20"));
                 Assert.Equal(new[] { "Panel1", "Heater", "Panel2" }, Rows(f));
                 Assert.Equal("2,Acme,North,Boilers,Heater,20,127.0.0.52,502,2,0,1", Lines()[1]);
                 Assert.NotNull(f.treeView1.Nodes["Acme"].Nodes["North"].Nodes["Boilers"].Nodes["Heater"]);
                 Assert.Null(f.treeView1.Nodes["Acme"].Nodes["North"].Nodes["Boilers"].Nodes["Panel10"]);
                 string before = File.ReadAllText(Setup);
-                var seen = Dialog(f, "button4", "button1", null, null, null, "Other", null, "127.0.0.53");
+                var seen = Dialog(f, "EditSystembutton", "button1", null, null, null, "Other", null, "127.0.0.53");
                 Assert.Contains("127.0.0.53 is already used", Assert.Single(seen));
                 Assert.Equal("Heater", f.Get_System_Name(1));
                 Assert.Equal("127.0.0.52", f.Get_IP_Address(1));
@@ -125,7 +125,7 @@ namespace QuaroBex.Tests
                 Form1 f = app.Start();
                 f.logged_as = "manager";
                 f.listBox1.SelectedIndex = 0;
-                Assert.Empty(Dialog(f, "button4", "button3"));
+                Assert.Empty(Dialog(f, "EditSystembutton", "button3"));
                 Assert.Equal(new[] { "Panel10", "Panel2" }, Rows(f));
                 Assert.Equal(new[] { "Panel10", "Panel2" }, f.list.Select(p => p.System_Name));
                 Assert.Equal(new[] { "Panel10" }, f.treeView1.Nodes["Acme"].Nodes["North"].Nodes["Boilers"].Nodes.Cast<TreeNode>().Select(n => n.Text));

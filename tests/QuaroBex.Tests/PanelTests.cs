@@ -34,7 +34,7 @@ namespace QuaroBex.Tests
                     Form1 f = app.Start();
                     Assert.False(f.Is_Panel_Connected[0]);
                     f.logged_as = "manager";
-                    var seen = TestApp.Modal(() => app.Call("button21_Click", null, EventArgs.Empty));
+                    var seen = TestApp.Modal(() => app.Call("ConnectAllbutton_Click", null, EventArgs.Empty));
                     Assert.Contains("Connect: Do you want to connect to all systems?", seen);
                     Assert.True(f.Is_Panel_Connected[0]);
                     Assert.False(f.Is_Panel_Connected[1]);
@@ -73,7 +73,7 @@ namespace QuaroBex.Tests
                 Assert.Equal("HI TEMP", app.Get<Label>("label48").Text);
                 Assert.Equal(Color.Red, app.Get<Label>("label48").BackColor);
                 Assert.Equal("GFI" + Environment.NewLine + "HI CURRENT", app.Get<Label>("label49").Text);
-                Assert.Contains(app.Get<Button>("button1").BackColor, new[] { Color.Red, Color.Black });
+                Assert.Contains(app.Get<Button>("Page1button").BackColor, new[] { Color.Red, Color.Black });
                 Assert.Equal(Color.Red, f.treeView1.Nodes["Acme"].Nodes["North"].Nodes["Boilers"].Nodes["P1"].ForeColor);
                 Assert.True(Global_Variables.Is_panel_in_alarm[0]);
 

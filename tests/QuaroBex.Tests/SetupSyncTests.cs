@@ -5,7 +5,7 @@ using Xunit;
 
 namespace QuaroBex.Tests
 {
-    /// <summary>Setup (Setupbutton) and Sync (button20) against stand-in panels on 127.0.0.21 to 29.</summary>
+    /// <summary>Setup (Setupbutton) and Sync (Syncbutton) against stand-in panels on 127.0.0.21 to 29.</summary>
     public class SetupSyncTests
     {
         static string Row(string name, int n, int type) => "Acme,North,Boilers," + name + ",2,127.0.0.2" + n + ",502,1,0," + type;
@@ -20,7 +20,7 @@ namespace QuaroBex.Tests
         {
             Form1 f = app.Start();
             f.logged_as = "manager";
-            TestApp.Modal(() => app.Get<Button>("button21").PerformClick());
+            TestApp.Modal(() => app.Get<Button>("ConnectAllbutton").PerformClick());
             return f;
         }
 
@@ -93,7 +93,7 @@ namespace QuaroBex.Tests
                 Global_Variables.Send_Spt[0, 0] = 88;
                 Global_Variables.Hi_Temp_Setpoint[0, 0] = 120;
                 string[] listed = null;
-                var seen = TestApp.Modal(() => app.Get<Button>("button20").PerformClick(), DialogResult.OK, form =>
+                var seen = TestApp.Modal(() => app.Get<Button>("Syncbutton").PerformClick(), DialogResult.OK, form =>
                 {
                     var list = Field<CheckedListBox>(form, "checkedListBox1");
                     listed = list.Items.Cast<string>().ToArray();
@@ -144,7 +144,7 @@ namespace QuaroBex.Tests
                 f.logged_as = "manager";
                 f.listBox1.SelectedIndex = 1;
                 string[] listed = null;
-                var seen = TestApp.Modal(() => app.Get<Button>("button20").PerformClick(), DialogResult.OK, form =>
+                var seen = TestApp.Modal(() => app.Get<Button>("Syncbutton").PerformClick(), DialogResult.OK, form =>
                 {
                     listed = Field<CheckedListBox>(form, "checkedListBox1").Items.Cast<string>().ToArray();
                     Later(form, () => { Field<Button>(form, "Syncbutton").PerformClick(); form.Close(); });
