@@ -12,7 +12,7 @@ namespace QuaroBex
         /// current page. Lime means no fault. Every other state, including NOT CONNECTED, is Red.
         /// Text and colour go through separate SafeInvoke calls, text first.
         /// </summary>
-        private void Update_alarms2()
+        private void Update_alarms()
         {
             // This is written only on the fault path. It holds the text for the circuit being
             // drawn and is reassigned for each faulted circuit.
@@ -725,7 +725,7 @@ namespace QuaroBex
             // disabled-circuit check and the report e-mail run, always in this order within one
             // tick.
             Update_screen();
-            Update_alarms2();
+            Update_alarms();
 
             check_alarms();
             // Repaints the panel list in the connection and alarm colours.

@@ -219,15 +219,15 @@ namespace QuaroBex
         public void Right_Button_click()
         {
             int Max_page_number;
-            int tempp;
+            int remaining_loops;
 
             // The page count is the loop count divided by 6, rounded up. For example, 14 loops
             // gives 2 full pages plus a remainder of 2, so 3 pages (0 to 2).
             Max_page_number = (Get_Num_Of_Loops(selected_panel_index) / 6);
 
-            tempp = (Get_Num_Of_Loops(selected_panel_index) % 6);
+            remaining_loops = (Get_Num_Of_Loops(selected_panel_index) % 6);
 
-            if (tempp > 0)
+            if (remaining_loops > 0)
             {
                 Max_page_number++;
             }
@@ -248,13 +248,13 @@ namespace QuaroBex
         public void Left_Button_Click()
         {
             int Max_page_number;
-            int temp;
+            int remaining_loops;
 
             Max_page_number = (Get_Num_Of_Loops(selected_panel_index) / 6);
 
-            temp = (Get_Num_Of_Loops(selected_panel_index) % 6);
+            remaining_loops = (Get_Num_Of_Loops(selected_panel_index) % 6);
 
-            if (temp > 0)
+            if (remaining_loops > 0)
             {
                 Max_page_number++;
             }
@@ -380,12 +380,12 @@ namespace QuaroBex
             // This is a Windows Forms timer, so Tick runs on the UI thread about once a second,
             // and each tick counts as one second below.
             Timer timer2 = new Timer { Interval = 1000 };
-            timer2.Tick += new EventHandler(timer2_Tick_1);
+            timer2.Tick += new EventHandler(timer2_Tick);
             timer2.Enabled = true;
             timer2.Start();
         }
 
-        private void timer2_Tick_1(object sender, EventArgs e)
+        private void timer2_Tick(object sender, EventArgs e)
         {
             if (Global_Variables.send_report == true)
             {

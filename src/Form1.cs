@@ -400,7 +400,7 @@ namespace QuaroBex
     /// </summary>
     private void Should_we_send_an_email()
     {
-      int s, var1a, a = 0;
+      int s, num_of_loops, a = 0;
       string email_message_str = "";
       string system_name_str = "";
       string system_number_str = "";
@@ -423,19 +423,19 @@ namespace QuaroBex
 
       for (s = 0; s < a; s++)
       {
-        var1a = Get_Num_Of_Loops(s);
+        num_of_loops = Get_Num_Of_Loops(s);
 
         // Each panel scans at most 72 circuits, and a negative circuit count scans none.
-        if (var1a >= 72)
+        if (num_of_loops >= 72)
         {
-          var1a = 72;
+          num_of_loops = 72;
         }
-        else if (var1a < 0)
+        else if (num_of_loops < 0)
         {
-          var1a = 0;
+          num_of_loops = 0;
         }
 
-        for (int c1 = 0; c1 < var1a; c1++)
+        for (int c1 = 0; c1 < num_of_loops; c1++)
         {
           // The six alarm kinds below follow the same pattern. Each sets the is_... flag while its
           // error is present, logs once on the rising edge, and clears both flags when the error
