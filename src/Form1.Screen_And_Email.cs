@@ -19,7 +19,6 @@ namespace QuaroBex
         
         {
            float  current;
-            Form2 f1 = new Form2(this);
 
 
             // ProgressBar.Value throws ArgumentOutOfRangeException outside the bar's

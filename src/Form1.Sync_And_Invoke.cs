@@ -16,7 +16,6 @@ namespace QuaroBex
             int slave_id = 0;
             int num_of_loops = 0;
             string port = "";
-            Sync_Form temp_form = new Sync_Form(this);
 
             string Name_of_panel = "";
             // Must match the number of type 0 write calls and the bound of the check loop at line

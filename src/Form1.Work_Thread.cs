@@ -218,12 +218,12 @@ namespace QuaroBex
                             if (Global_Variables.Is_panel_in_manual[selected_panel_index, 0])
                                 send_uint16_data = Convert.ToUInt16(Global_Variables.Default_Demand[selected_panel_index, 0]);
                             else
-                                send_uint16_data = Convert.ToUInt16(101); // out of reagne to remove the demand display.
+                                send_uint16_data = 101; // out of reagne to remove the demand display.
                             Driver.My_ModbusTcpWriteSingleHoldingRegister(IP, (ushort)(Device_Addreses.Canless_A_Def_Demand), send_uint16_data);
                             if (Global_Variables.Is_panel_in_manual[selected_panel_index, 1])
                                 send_uint16_data = Convert.ToUInt16(Global_Variables.Default_Demand[selected_panel_index, 1]);
                             else
-                                send_uint16_data = Convert.ToUInt16(101);
+                                send_uint16_data = 101;
                             Driver.My_ModbusTcpWriteSingleHoldingRegister(IP, (ushort)(Device_Addreses.Canless_B_Def_Demand), send_uint16_data);
 
                             send_uint16_data = Convert.ToUInt16(Global_Variables.Hi_Temp_Setpoint[selected_panel_index, 0]);
@@ -263,13 +263,13 @@ namespace QuaroBex
                             // 2 = trip and latch, 3 = latch only. The four branches cover every
                             // combination, so the value is always replaced here.
                             if (!Global_Variables.Is_Trip_On[selected_panel_index, 0] && !Global_Variables.Is_Latch_On[selected_panel_index, 0])
-                                send_uint16_data = Convert.ToUInt16(0);
+                                send_uint16_data = 0;
                             else if (Global_Variables.Is_Trip_On[selected_panel_index, 0] && !Global_Variables.Is_Latch_On[selected_panel_index, 0])
-                                send_uint16_data = Convert.ToUInt16(1);
+                                send_uint16_data = 1;
                             else if (Global_Variables.Is_Trip_On[selected_panel_index, 0] && Global_Variables.Is_Latch_On[selected_panel_index, 0])
-                                send_uint16_data = Convert.ToUInt16(2);
+                                send_uint16_data = 2;
                             else if (!Global_Variables.Is_Trip_On[selected_panel_index, 0] && Global_Variables.Is_Latch_On[selected_panel_index, 0])
-                                send_uint16_data = Convert.ToUInt16(3);
+                                send_uint16_data = 3;
                             Driver.My_ModbusTcpWriteSingleHoldingRegister(IP, (ushort)(Device_Addreses.Canless_A_Flags_Enable), send_uint16_data);
 
                             send_uint16_data = Convert.ToUInt16(Global_Variables.GFI_Setpoint[selected_panel_index, 1]);
@@ -283,13 +283,13 @@ namespace QuaroBex
                             // Same trip/latch encoding as channel A, using the second column of
                             // the flag arrays.
                             if (!Global_Variables.Is_Trip_On[selected_panel_index, 1] && !Global_Variables.Is_Latch_On[selected_panel_index, 1])
-                                send_uint16_data = Convert.ToUInt16(0);
+                                send_uint16_data = 0;
                             else if (Global_Variables.Is_Trip_On[selected_panel_index, 1] && !Global_Variables.Is_Latch_On[selected_panel_index, 1])
-                                send_uint16_data = Convert.ToUInt16(1);
+                                send_uint16_data = 1;
                             else if (Global_Variables.Is_Trip_On[selected_panel_index, 1] && Global_Variables.Is_Latch_On[selected_panel_index, 1])
-                                send_uint16_data = Convert.ToUInt16(2);
+                                send_uint16_data = 2;
                             else if (!Global_Variables.Is_Trip_On[selected_panel_index, 1] && Global_Variables.Is_Latch_On[selected_panel_index, 1])
-                                send_uint16_data = Convert.ToUInt16(3);
+                                send_uint16_data = 3;
                             Driver.My_ModbusTcpWriteSingleHoldingRegister(IP, (ushort)(Device_Addreses.Canless_B_Flags_Enable), send_uint16_data);
 
                             Global_Variables.transfer_complete = true;

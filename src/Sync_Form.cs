@@ -6,8 +6,7 @@ namespace QuaroBex
 {
     /// <summary>
     /// Lists the other panels with check boxes; Sync copies the selected panel's settings to the
-    /// ticked ones through the monitoring pass (Sync_systems_flag). Sync_systems also builds one
-    /// on the worker thread, so the constructor only lays out the controls.
+    /// ticked ones through the monitoring pass (Sync_systems_flag).
     /// </summary>
     public partial class Sync_Form : Form
     {
