@@ -350,7 +350,7 @@ namespace QuaroBex
         {
             // As in Logsbutton_Click: for a connected panel of device type 0 the flag is set
             // first, then Show_Progress_bar waits while the worker fetches the four mapping files.
-            if ((Get_Device_Type(selected_panel_index) == 0) && Is_Panel_Connected[selected_panel_index])
+            if ((Get_Device_Type(selected_panel_index) == (int)Device_Types.Proface) && Is_Panel_Connected[selected_panel_index])
             {
                 Global_Variables.Get_Mapping_Files_Flag = true;
                 Setup_Form ss_form = new Setup_Form(this);
@@ -438,7 +438,7 @@ namespace QuaroBex
         {
             // For a connected panel of device type 0, alarm files are requested before the log
             // viewer opens. The flag is set first so that Show_Progress_bar sees it.
-            if ((Get_Device_Type(selected_panel_index) == 0) && Is_Panel_Connected[selected_panel_index]) 
+            if ((Get_Device_Type(selected_panel_index) == (int)Device_Types.Proface) && Is_Panel_Connected[selected_panel_index]) 
             {
                 Global_Variables.Get_Alarm_Files_Flag = true;
                 Setup_Form ss_form = new Setup_Form(this);

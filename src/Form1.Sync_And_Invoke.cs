@@ -53,30 +53,30 @@ namespace QuaroBex
 
                     // Only types 0 to 3 have a branch. A connected panel of any other type gets no
                     // writes and leaves transfer_suceed as the panels before it left it.
-                    if (Device_Type == 0)
+                    if (Device_Type == (int)Device_Types.Proface)
                     {
                         // Start addresses step by 72, from 0 to 1008; the last block passes 6
                         // instead of 16. Each call's result goes to its own slot in results.
-                        results[0] = form2.Write_Multiple_registers(ip, port, slave_id, num_of_loops, 0, 16, true);
-                        results[1] = form2.Write_Multiple_registers(ip, port, slave_id, num_of_loops, 72, 16, true);
-                        results[2] = form2.Write_Multiple_registers(ip, port, slave_id, num_of_loops, 144, 16, true);
-                        results[3] = form2.Write_Multiple_registers(ip, port, slave_id, num_of_loops, 216, 16, true);
-                        results[4] = form2.Write_Multiple_registers(ip, port, slave_id, num_of_loops, 288, 16, true);
-                        results[5] = form2.Write_Multiple_registers(ip, port, slave_id, num_of_loops, 360, 16, true);
-                        results[6] = form2.Write_Multiple_registers(ip, port, slave_id, num_of_loops, 432, 16, true);
-                        results[7] = form2.Write_Multiple_registers(ip, port, slave_id, num_of_loops, 504, 16, true);
-                        results[8] = form2.Write_Multiple_registers(ip, port, slave_id, num_of_loops, 576, 16, true);
-                        results[9] = form2.Write_Multiple_registers(ip, port, slave_id, num_of_loops, 648, 16, true);
-                        results[10] = form2.Write_Multiple_registers(ip, port, slave_id, num_of_loops, 720, 16, true);
-                        results[11] = form2.Write_Multiple_registers(ip, port, slave_id, num_of_loops, 792, 16, true);
-                        results[12] = form2.Write_Multiple_registers(ip, port, slave_id, num_of_loops, 864, 16, true);
-                        results[13] = form2.Write_Multiple_registers(ip, port, slave_id, num_of_loops, 936, 16, true);
-                        results[14] = form2.Write_Multiple_registers(ip, port, slave_id, num_of_loops, 1008, 6, true);
+                        results[0] = form2.Write_Multiple_registers(ip, port, slave_id, num_of_loops, (int)Device_Addreses.Profaces_Spt, 16, true);
+                        results[1] = form2.Write_Multiple_registers(ip, port, slave_id, num_of_loops, (int)Device_Addreses.Profaces_PID_Default_Demand, 16, true);
+                        results[2] = form2.Write_Multiple_registers(ip, port, slave_id, num_of_loops, (int)Device_Addreses.Profaces_Proportional, 16, true);
+                        results[3] = form2.Write_Multiple_registers(ip, port, slave_id, num_of_loops, (int)Device_Addreses.Profaces_Integral, 16, true);
+                        results[4] = form2.Write_Multiple_registers(ip, port, slave_id, num_of_loops, (int)Device_Addreses.Profaces_Derivative, 16, true);
+                        results[5] = form2.Write_Multiple_registers(ip, port, slave_id, num_of_loops, (int)Device_Addreses.Profaces_Deadband, 16, true);
+                        results[6] = form2.Write_Multiple_registers(ip, port, slave_id, num_of_loops, (int)Device_Addreses.Profaces_Alarm_Hi_Temp_Setpoint, 16, true);
+                        results[7] = form2.Write_Multiple_registers(ip, port, slave_id, num_of_loops, (int)Device_Addreses.Profaces_Alarm_Lo_Temp_Setpoint, 16, true);
+                        results[8] = form2.Write_Multiple_registers(ip, port, slave_id, num_of_loops, (int)Device_Addreses.Profaces_Alarm_Hi_Load_Setpoint, 16, true);
+                        results[9] = form2.Write_Multiple_registers(ip, port, slave_id, num_of_loops, (int)Device_Addreses.Profaces_Alarm_Lo_Load_Setpoint, 16, true);
+                        results[10] = form2.Write_Multiple_registers(ip, port, slave_id, num_of_loops, (int)Device_Addreses.Profaces_Alarm_GFI_Setpoint, 16, true);
+                        results[11] = form2.Write_Multiple_registers(ip, port, slave_id, num_of_loops, (int)Device_Addreses.Profaces_Alarm_Soft_Start, 16, true);
+                        results[12] = form2.Write_Multiple_registers(ip, port, slave_id, num_of_loops, (int)Device_Addreses.Profaces_Alarm_PID, 16, true);
+                        results[13] = form2.Write_Multiple_registers(ip, port, slave_id, num_of_loops, (int)Device_Addreses.Profaces_Alarm_Alarm_Enable, 16, true);
+                        results[14] = form2.Write_Multiple_registers(ip, port, slave_id, num_of_loops, (int)Device_Addreses.Profaces_Alarm_Manual, 6, true);
                         // These two calls reuse start addresses 0 and 72 with 17 instead of 16.
                         // They fill slots 15 and 16, so the array size and the check loop bound
                         // must both stay at the call count, 17.
-                        results[15] = form2.Write_Multiple_registers(ip, port, slave_id, num_of_loops, 0, 17, true);
-                        results[16] = form2.Write_Multiple_registers(ip, port, slave_id, num_of_loops, 72, 17, true);
+                        results[15] = form2.Write_Multiple_registers(ip, port, slave_id, num_of_loops, (int)Device_Addreses.Profaces_Alarm_Latch, 17, true);
+                        results[16] = form2.Write_Multiple_registers(ip, port, slave_id, num_of_loops, (int)Device_Addreses.Profaces_Alarm_Trip_Out, 17, true);
 
                         // Only the type 0 branch reads write results. Types 1, 2 and 3 ignore the
                         // driver return values, so a connected panel of those types never clears
@@ -97,7 +97,7 @@ namespace QuaroBex
                     }
 
                     //If we are dealing with an microposessor it will need this
-                    else if (Device_Type == 3)
+                    else if (Device_Type == (int)Device_Types.Form)
                     {
                         // my_array2 is reused for every on/off block. Each loop rewrites all 12
                         // entries, so no value from the previous flag carries over.
@@ -275,7 +275,7 @@ namespace QuaroBex
                     }
 
                     //mini heater
-                    else if (Device_Type == 2)
+                    else if (Device_Type == (int)Device_Types.Ebco)
                     {
                         // The mini heater path works with 72 loops per block instead of 12.
                         // temp_array2 needs at least 72 columns for this branch.
@@ -441,7 +441,7 @@ namespace QuaroBex
 
                     }
 
-                    else if (Device_Type == 1)
+                    else if (Device_Type == (int)Device_Types.Canless)
                     {
                         ushort temp_var = 0;
                         // Convert.ToUInt16 throws OverflowException for values below 0 or above
@@ -450,17 +450,17 @@ namespace QuaroBex
                         temp_var = Convert.ToUInt16(Global_Variables.Send_Spt[selected_panel_index, 0]);
                         // Type 1 takes single-register writes, mostly with the same value sent to
                         // a pair of neighbouring registers (1/2, 3/4, 5/6, ...).
-                        MySample.Driver.My_ModbusTcpWriteSingleHoldingRegister(ip, 1, temp_var);
-                        MySample.Driver.My_ModbusTcpWriteSingleHoldingRegister(ip, 2, temp_var);
+                        MySample.Driver.My_ModbusTcpWriteSingleHoldingRegister(ip, (ushort)Device_Addreses.Canless_A_SPT, temp_var);
+                        MySample.Driver.My_ModbusTcpWriteSingleHoldingRegister(ip, (ushort)Device_Addreses.Canless_B_SPT, temp_var);
 
                         // Convert.ToUInt16 on a bool gives 1 for true and 0 for false.
                         temp_var = Convert.ToUInt16(Global_Variables.Is_PID_ON[selected_panel_index, 0]);
-                        MySample.Driver.My_ModbusTcpWriteSingleHoldingRegister(ip, 3, temp_var);
-                        MySample.Driver.My_ModbusTcpWriteSingleHoldingRegister(ip, 4, temp_var);
+                        MySample.Driver.My_ModbusTcpWriteSingleHoldingRegister(ip, (ushort)Device_Addreses.Canless_A_PID_ON, temp_var);
+                        MySample.Driver.My_ModbusTcpWriteSingleHoldingRegister(ip, (ushort)Device_Addreses.Canless_B_PID_ON, temp_var);
 
                         temp_var = Convert.ToUInt16(Global_Variables.Deadband[selected_panel_index, 0]);
-                        MySample.Driver.My_ModbusTcpWriteSingleHoldingRegister(ip, 5, temp_var);
-                        MySample.Driver.My_ModbusTcpWriteSingleHoldingRegister(ip, 6, temp_var);
+                        MySample.Driver.My_ModbusTcpWriteSingleHoldingRegister(ip, (ushort)Device_Addreses.Canless_A_Deadband, temp_var);
+                        MySample.Driver.My_ModbusTcpWriteSingleHoldingRegister(ip, (ushort)Device_Addreses.Canless_B_Deadband, temp_var);
 
                         // In manual the demand value is copied; otherwise the fixed value 101 is
                         // written instead. This branch reads Is_panel_in_manual, while types 2 and
@@ -473,7 +473,7 @@ namespace QuaroBex
                         {
                             temp_var = 101;
                         }
-                        MySample.Driver.My_ModbusTcpWriteSingleHoldingRegister(ip, 7, temp_var);
+                        MySample.Driver.My_ModbusTcpWriteSingleHoldingRegister(ip, (ushort)Device_Addreses.Canless_A_Def_Demand, temp_var);
 
                         if (Global_Variables.Is_panel_in_manual[selected_panel_index, 0])
                         {
@@ -483,46 +483,46 @@ namespace QuaroBex
                         {
                             temp_var = 101;
                         }
-                        MySample.Driver.My_ModbusTcpWriteSingleHoldingRegister(ip, 8, temp_var);
+                        MySample.Driver.My_ModbusTcpWriteSingleHoldingRegister(ip, (ushort)Device_Addreses.Canless_B_Def_Demand, temp_var);
 
                         temp_var = Convert.ToUInt16(Global_Variables.Hi_Temp_Setpoint[selected_panel_index, 0]);
-                        MySample.Driver.My_ModbusTcpWriteSingleHoldingRegister(ip, 9, temp_var);
+                        MySample.Driver.My_ModbusTcpWriteSingleHoldingRegister(ip, (ushort)Device_Addreses.Canless_A_Hi_Temp_Sp, temp_var);
 
                         temp_var = Convert.ToUInt16(Global_Variables.Hi_Temp_Setpoint[selected_panel_index, 0]);
-                        MySample.Driver.My_ModbusTcpWriteSingleHoldingRegister(ip, 10, temp_var);
+                        MySample.Driver.My_ModbusTcpWriteSingleHoldingRegister(ip, (ushort)Device_Addreses.Canless_B_Hi_Temp_Sp, temp_var);
 
                         temp_var = Convert.ToUInt16(Global_Variables.Proportional[selected_panel_index, 0]);
-                        MySample.Driver.My_ModbusTcpWriteSingleHoldingRegister(ip, 13, temp_var);
+                        MySample.Driver.My_ModbusTcpWriteSingleHoldingRegister(ip, (ushort)Device_Addreses.Canless_A_Proportional, temp_var);
 
                         temp_var = Convert.ToUInt16(Global_Variables.Proportional[selected_panel_index, 0]);
-                        MySample.Driver.My_ModbusTcpWriteSingleHoldingRegister(ip, 14, temp_var);
+                        MySample.Driver.My_ModbusTcpWriteSingleHoldingRegister(ip, (ushort)Device_Addreses.Canless_B_Proportional, temp_var);
 
                         temp_var = Convert.ToUInt16(Global_Variables.Integral[selected_panel_index, 0]);
-                        MySample.Driver.My_ModbusTcpWriteSingleHoldingRegister(ip, 15, temp_var);
+                        MySample.Driver.My_ModbusTcpWriteSingleHoldingRegister(ip, (ushort)Device_Addreses.Canless_A_Integral, temp_var);
 
                         temp_var = Convert.ToUInt16(Global_Variables.Integral[selected_panel_index, 0]);
-                        MySample.Driver.My_ModbusTcpWriteSingleHoldingRegister(ip, 16, temp_var);
+                        MySample.Driver.My_ModbusTcpWriteSingleHoldingRegister(ip, (ushort)Device_Addreses.Canless_B_Integral, temp_var);
 
                         temp_var = Convert.ToUInt16(Global_Variables.Derivative[selected_panel_index, 0]);
-                        MySample.Driver.My_ModbusTcpWriteSingleHoldingRegister(ip, 17, temp_var);
+                        MySample.Driver.My_ModbusTcpWriteSingleHoldingRegister(ip, (ushort)Device_Addreses.Canless_A_Derivative, temp_var);
 
                         temp_var = Convert.ToUInt16(Global_Variables.Derivative[selected_panel_index, 0]);
-                        MySample.Driver.My_ModbusTcpWriteSingleHoldingRegister(ip, 18, temp_var);
+                        MySample.Driver.My_ModbusTcpWriteSingleHoldingRegister(ip, (ushort)Device_Addreses.Canless_B_Derivative, temp_var);
 
                         temp_var = Convert.ToUInt16(Global_Variables.Lo_Temp_Setpoint[selected_panel_index, 0]);
-                        MySample.Driver.My_ModbusTcpWriteSingleHoldingRegister(ip, 19, temp_var);
+                        MySample.Driver.My_ModbusTcpWriteSingleHoldingRegister(ip, (ushort)Device_Addreses.Canless_A_Lo_Temp_Sp, temp_var);
 
                         temp_var = Convert.ToUInt16(Global_Variables.Lo_Temp_Setpoint[selected_panel_index, 0]);
-                        MySample.Driver.My_ModbusTcpWriteSingleHoldingRegister(ip, 20, temp_var);
+                        MySample.Driver.My_ModbusTcpWriteSingleHoldingRegister(ip, (ushort)Device_Addreses.Canless_B_Lo_Temp_Sp, temp_var);
 
                         temp_var = Convert.ToUInt16(Global_Variables.GFI_Setpoint[selected_panel_index, 0]);
-                        MySample.Driver.My_ModbusTcpWriteSingleHoldingRegister(ip, 25, temp_var);
+                        MySample.Driver.My_ModbusTcpWriteSingleHoldingRegister(ip, (ushort)Device_Addreses.Canless_A_GFI_Sp, temp_var);
 
                         temp_var = Convert.ToUInt16(Global_Variables.Lo_Load_Setpoint[selected_panel_index, 0]);
-                        MySample.Driver.My_ModbusTcpWriteSingleHoldingRegister(ip, 26, temp_var);
+                        MySample.Driver.My_ModbusTcpWriteSingleHoldingRegister(ip, (ushort)Device_Addreses.Canless_A_Lo_Load_Sp, temp_var);
 
                         temp_var = Convert.ToUInt16(Global_Variables.Hi_Load_Setpoint[selected_panel_index, 0]);
-                        MySample.Driver.My_ModbusTcpWriteSingleHoldingRegister(ip, 27, temp_var);
+                        MySample.Driver.My_ModbusTcpWriteSingleHoldingRegister(ip, (ushort)Device_Addreses.Canless_A_Hi_Load_Sp, temp_var);
 
                         //Is_Trip_On and Is_latch_enable will have their status combined to fit this singular functions need for information
                         //on the same variable 
@@ -556,18 +556,18 @@ namespace QuaroBex
 
                         // The same trip/latch value is written again at register 35 further down.
                         // Keep both encodings identical if the mapping changes.
-                        MySample.Driver.My_ModbusTcpWriteSingleHoldingRegister(ip, 28, temp_var);
+                        MySample.Driver.My_ModbusTcpWriteSingleHoldingRegister(ip, (ushort)Device_Addreses.Canless_A_Flags_Enable, temp_var);
 
                         //==================================
                         //Second system GFI setpoint
                         temp_var = Convert.ToUInt16(Global_Variables.GFI_Setpoint[selected_panel_index, 0]);
-                        MySample.Driver.My_ModbusTcpWriteSingleHoldingRegister(ip, 30, temp_var);
+                        MySample.Driver.My_ModbusTcpWriteSingleHoldingRegister(ip, (ushort)Device_Addreses.Canless_B_GFI_Sp, temp_var);
                         //===================================
                         temp_var = Convert.ToUInt16(Global_Variables.Lo_Load_Setpoint[selected_panel_index, 0]);
-                        MySample.Driver.My_ModbusTcpWriteSingleHoldingRegister(ip, 31, temp_var);
+                        MySample.Driver.My_ModbusTcpWriteSingleHoldingRegister(ip, (ushort)Device_Addreses.Canless_B_Lo_Load_Sp, temp_var);
 
                         temp_var = Convert.ToUInt16(Global_Variables.Hi_Load_Setpoint[selected_panel_index, 0]);
-                        MySample.Driver.My_ModbusTcpWriteSingleHoldingRegister(ip, 33, temp_var);
+                        MySample.Driver.My_ModbusTcpWriteSingleHoldingRegister(ip, (ushort)Device_Addreses.Canless_B_Hi_Load_Sp, temp_var);
 
                         //Is_Trip_On and Is_latch_enable will have their status combined to fit this singular functions need for information
                         //on the same variable
@@ -595,7 +595,7 @@ namespace QuaroBex
                             temp_var = 3;
                         }
 
-                        MySample.Driver.My_ModbusTcpWriteSingleHoldingRegister(ip, 35, temp_var);
+                        MySample.Driver.My_ModbusTcpWriteSingleHoldingRegister(ip, (ushort)Device_Addreses.Canless_B_Flags_Enable, temp_var);
                     }
                 }
                 else

@@ -364,7 +364,7 @@ namespace QuaroBex
     {
       string str;
 
-      if (Get_Device_Type(panel_number) != 0)
+      if (Get_Device_Type(panel_number) != (int)Device_Types.Proface)
       {
         string log_filepath = "c:\\iTRACE\\Log\\Alarm_Log_" + System.Convert.ToString(panel_number) + ".txt";
 
