@@ -906,12 +906,11 @@ namespace QuaroBex
         }
         public void Remove_selected_system_from_listbox(string text)
         {
-            string textToremove = text;
             // Walks backwards so that RemoveAt does not skip the next item. Matching is by the
             // whole name, so "Panel1" leaves "Panel10" in place.
             for (int i = listBox1.Items.Count - 1; i >= 0; i--)
             {
-                if (listBox1.Items[i].ToString() == textToremove)
+                if (listBox1.Items[i].ToString() == text)
                     listBox1.Items.RemoveAt(i);
             }
         }
